@@ -11,7 +11,8 @@ namespace PMSLogMessage
     /// </summary>
     public class LogMessage
     {
-        public enum ActType { Set, Reset, Push , Toggle , Read};
+        public enum ActType { Set, Reset, Push , Toggle , Read, Toutch, Untoutch, Write, ON, OFF, On, Off, SetSet, SetReset, Manual, Auto, Send, Away, ACTION, Event, ReSet, SET08_CONTACT_ON, SET08_CONTACT_OFF };
+        public enum MessageLevel { Nomal };
         public enum ProgressType { Show, Value, End };
 
         public delegate void dgLOGMSG_EVENT(string MESS);
@@ -237,6 +238,11 @@ namespace PMSLogMessage
                 Mess(0, sName, sAddr, aType, bErr);
         }
 
+        public void Mess(int iPlcNo, string sName, string sAddr, ActType aType)
+        {
+            Mess(iPlcNo, sName, sAddr, aType, false, true);
+        }
+
         public void Mess(int iPlcNo, string sName, string sAddr, ActType aType, bool bErr)
         {
             Mess(iPlcNo, sName, sAddr, aType, bErr, true);
@@ -279,7 +285,7 @@ namespace PMSLogMessage
                         cmess = cmess + ";GET";
                         break;
                     default:
-                        cmess = cmess + ";???";
+                        cmess = cmess + ";" + aType.ToString().ToUpper();
                         break;
                 }
                 cmess = cmess + ";" + sAddr;
