@@ -1,9 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DORLELIOIniFile;
-using DORLELIOCurture;
-using DORLELIOCtrl;
+using PMSIniFile;
+using PMSCurture;
+using PMSCtrl;
 
 namespace CyraTo
 {
@@ -85,7 +85,7 @@ namespace CyraTo
                                     }
                                     item.CTRL_TEXT = ctrl.Text;
 
-                                    DORLELIOIniFile.IniFile objIni = new IniFile();
+                                    PMSIniFile.IniFile objIni = new IniFile();
 
                                     // The four range values are loaded only when MEM_MIN is
                                     // present and non-empty in the section named by the third

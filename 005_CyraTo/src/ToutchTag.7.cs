@@ -80,7 +80,7 @@ namespace CyraTo
                                     {
                                         clsHMI.ExtraWrite(strAct, 1);
                                     }
-                                    clsHMI._clsLogMess.Mess(0, strTemp1[1], strAct, DORLELIOLogMessage.LogMessage.ActType.Toutch);
+                                    clsHMI._clsLogMess.Mess(0, strTemp1[1], strAct, PMSLogMessage.LogMessage.ActType.Toutch);
                                 }
                             }
                         }
@@ -145,7 +145,7 @@ namespace CyraTo
                                             {
                                                 clsHMI.ExtraWrite(strAct, 1);
                                             }
-                                            clsHMI._clsLogMess.Mess(0, strTemp1[1], strAct, DORLELIOLogMessage.LogMessage.ActType.Toutch);
+                                            clsHMI._clsLogMess.Mess(0, strTemp1[1], strAct, PMSLogMessage.LogMessage.ActType.Toutch);
                                             _ActIndication = true;
                                             break;
                                     }
@@ -193,7 +193,7 @@ namespace CyraTo
                                             {
                                                 clsHMI.ExtraWrite(strAct, 1);
                                             }
-                                            clsHMI._clsLogMess.Mess(0, strTemp1[1], strAct, DORLELIOLogMessage.LogMessage.ActType.Toutch);
+                                            clsHMI._clsLogMess.Mess(0, strTemp1[1], strAct, PMSLogMessage.LogMessage.ActType.Toutch);
                                             _ActIndication = true;
                                             break;
                                     }
@@ -320,7 +320,7 @@ namespace CyraTo
                                                 }
                                                 // Logged as Untoutch so the log pairs with the
                                                 // Toutch entry written on press.
-                                                clsHMI._clsLogMess.Mess(0, strTemp1[1], strAct, DORLELIOLogMessage.LogMessage.ActType.Untoutch);
+                                                clsHMI._clsLogMess.Mess(0, strTemp1[1], strAct, PMSLogMessage.LogMessage.ActType.Untoutch);
                                                 _ActIndication = true;
                                                 break;
                                         }
@@ -408,7 +408,7 @@ namespace CyraTo
                             {
                                 clsHMI.ExtraWrite(strAddress, 1);
                             }
-                            clsHMI._clsLogMess.Mess(0, strTempTag[1], strAddress, DORLELIOLogMessage.LogMessage.ActType.Toutch);
+                            clsHMI._clsLogMess.Mess(0, strTempTag[1], strAddress, PMSLogMessage.LogMessage.ActType.Toutch);
                             break;
                         case "SAFE_RESET":
                             clsHMI.Write(strAddress, 0, mbSafeTagExternalPlc);
@@ -416,7 +416,7 @@ namespace CyraTo
                             {
                                 clsHMI.ExtraWrite(strAddress, 0);
                             }
-                            clsHMI._clsLogMess.Mess(0, strTempTag[1], strAddress, DORLELIOLogMessage.LogMessage.ActType.Untoutch);
+                            clsHMI._clsLogMess.Mess(0, strTempTag[1], strAddress, PMSLogMessage.LogMessage.ActType.Untoutch);
                             break;
                         case "SAFE_TOGGLE":
                             // SAFE_TOGGLE reads the current bit and writes its opposite.
@@ -428,7 +428,7 @@ namespace CyraTo
                                 {
                                     clsHMI.ExtraWrite(strAddress, 0);
                                 }
-                                clsHMI._clsLogMess.Mess(0, strTempTag[1], strAddress, DORLELIOLogMessage.LogMessage.ActType.Untoutch);
+                                clsHMI._clsLogMess.Mess(0, strTempTag[1], strAddress, PMSLogMessage.LogMessage.ActType.Untoutch);
                             }
                             else
                             {
@@ -441,7 +441,7 @@ namespace CyraTo
                                 {
                                     clsHMI.ExtraWrite(strAddress, 1);
                                 }
-                                clsHMI._clsLogMess.Mess(0, strTempTag[1], strAddress, DORLELIOLogMessage.LogMessage.ActType.Toutch);
+                                clsHMI._clsLogMess.Mess(0, strTempTag[1], strAddress, PMSLogMessage.LogMessage.ActType.Toutch);
                             }
                             break;
                     }
@@ -480,18 +480,18 @@ namespace CyraTo
                         strTemp1[0].Trim().ToUpper() == "INPUT_TEMPTAG" ||
                         strTemp1[0].Trim().ToUpper() == "HISTORY" ||
                         strTemp1[0].Trim().ToUpper() == "ETC_CTRL" ||
-                        ctrl.GetType() == typeof(DORLELIOCtrl.AMeter3) ||
-                        ctrl.GetType() == typeof(DORLELIOCtrl.AMeter4) ||
-                        ctrl.GetType() == typeof(DORLELIOCtrl.AMeter5))
+                        ctrl.GetType() == typeof(PMSCtrl.AMeter3) ||
+                        ctrl.GetType() == typeof(PMSCtrl.AMeter4) ||
+                        ctrl.GetType() == typeof(PMSCtrl.AMeter5))
                     {
                         ctrl.Cursor = System.Windows.Forms.Cursors.Hand;
 
                         // MyPictureBox draws its own highlight in the down-label colour instead of
                         // using the frame labels.
-                        if (ctrl.GetType() == typeof(DORLELIOCtrl.MyPictureBox))
+                        if (ctrl.GetType() == typeof(PMSCtrl.MyPictureBox))
                         {
-                            ((DORLELIOCtrl.MyPictureBox)ctrl)._MouseAction = true;
-                            ((DORLELIOCtrl.MyPictureBox)ctrl)._SelectColor = _lblDown.BackColor;
+                            ((PMSCtrl.MyPictureBox)ctrl)._MouseAction = true;
+                            ((PMSCtrl.MyPictureBox)ctrl)._SelectColor = _lblDown.BackColor;
                         }
                         else
                         {
@@ -696,17 +696,17 @@ namespace CyraTo
                             _BITBuf = clsHMI.BitRead(_monCtrl.PLC_ADDR, _monCtrl.EXTERNAL_PLC);
                             // Button2 and the meters take the bit as a state property instead of
                             // colours.
-                            if (_monCtrl.CTRL.GetType() == typeof(DORLELIOCtrl.Button2))
+                            if (_monCtrl.CTRL.GetType() == typeof(PMSCtrl.Button2))
                             {
-                                ((DORLELIOCtrl.Button2)_monCtrl.CTRL)._ON = _BITBuf;
+                                ((PMSCtrl.Button2)_monCtrl.CTRL)._ON = _BITBuf;
                             }
-                            else if (_monCtrl.CTRL.GetType() == typeof(DORLELIOCtrl.AMeter3))
+                            else if (_monCtrl.CTRL.GetType() == typeof(PMSCtrl.AMeter3))
                             {
-                                ((DORLELIOCtrl.AMeter3)_monCtrl.CTRL)._ActionStatus = _BITBuf;
+                                ((PMSCtrl.AMeter3)_monCtrl.CTRL)._ActionStatus = _BITBuf;
                             }
-                            else if (_monCtrl.CTRL.GetType() == typeof(DORLELIOCtrl.AMeter4))
+                            else if (_monCtrl.CTRL.GetType() == typeof(PMSCtrl.AMeter4))
                             {
-                                ((DORLELIOCtrl.AMeter4)_monCtrl.CTRL)._ActionStatus = _BITBuf;
+                                ((PMSCtrl.AMeter4)_monCtrl.CTRL)._ActionStatus = _BITBuf;
                             }
                             else if (_BITBuf)
                             {
@@ -811,38 +811,38 @@ namespace CyraTo
                                     {
                                         // Any meter that is not AMeter3 or AMeter4 is cast to
                                         // AMeter5; another type throws and is logged.
-                                        if (_monCtrl.CTRL.GetType() == typeof(DORLELIOCtrl.AMeter3))
+                                        if (_monCtrl.CTRL.GetType() == typeof(PMSCtrl.AMeter3))
                                         {
-                                            ((DORLELIOCtrl.AMeter3)_monCtrl.CTRL)._Max = (int)_monCtrl.MEM_MAX;
-                                            ((DORLELIOCtrl.AMeter3)_monCtrl.CTRL)._Gauge = _INTBuf;
+                                            ((PMSCtrl.AMeter3)_monCtrl.CTRL)._Max = (int)_monCtrl.MEM_MAX;
+                                            ((PMSCtrl.AMeter3)_monCtrl.CTRL)._Gauge = _INTBuf;
                                         }
-                                        else if (_monCtrl.CTRL.GetType() == typeof(DORLELIOCtrl.AMeter4))
+                                        else if (_monCtrl.CTRL.GetType() == typeof(PMSCtrl.AMeter4))
                                         {
-                                            ((DORLELIOCtrl.AMeter4)_monCtrl.CTRL)._Max = (int)_monCtrl.MEM_MAX;
-                                            ((DORLELIOCtrl.AMeter4)_monCtrl.CTRL)._Gauge = _INTBuf;
+                                            ((PMSCtrl.AMeter4)_monCtrl.CTRL)._Max = (int)_monCtrl.MEM_MAX;
+                                            ((PMSCtrl.AMeter4)_monCtrl.CTRL)._Gauge = _INTBuf;
                                         }
                                         else
                                         {
-                                            ((DORLELIOCtrl.AMeter5)_monCtrl.CTRL)._Max = (int)_monCtrl.MEM_MAX;
-                                            ((DORLELIOCtrl.AMeter5)_monCtrl.CTRL)._Gauge = _INTBuf;
+                                            ((PMSCtrl.AMeter5)_monCtrl.CTRL)._Max = (int)_monCtrl.MEM_MAX;
+                                            ((PMSCtrl.AMeter5)_monCtrl.CTRL)._Gauge = _INTBuf;
                                         }
                                     }
                                     else
                                     {
-                                        if (_monCtrl.CTRL.GetType() == typeof(DORLELIOCtrl.AMeter3))
+                                        if (_monCtrl.CTRL.GetType() == typeof(PMSCtrl.AMeter3))
                                         {
-                                            ((DORLELIOCtrl.AMeter3)_monCtrl.CTRL)._Max = 0;
-                                            ((DORLELIOCtrl.AMeter3)_monCtrl.CTRL)._Gauge = 0;
+                                            ((PMSCtrl.AMeter3)_monCtrl.CTRL)._Max = 0;
+                                            ((PMSCtrl.AMeter3)_monCtrl.CTRL)._Gauge = 0;
                                         }
-                                        else if (_monCtrl.CTRL.GetType() == typeof(DORLELIOCtrl.AMeter4))
+                                        else if (_monCtrl.CTRL.GetType() == typeof(PMSCtrl.AMeter4))
                                         {
-                                            ((DORLELIOCtrl.AMeter4)_monCtrl.CTRL)._Max = 0;
-                                            ((DORLELIOCtrl.AMeter4)_monCtrl.CTRL)._Gauge = 0;
+                                            ((PMSCtrl.AMeter4)_monCtrl.CTRL)._Max = 0;
+                                            ((PMSCtrl.AMeter4)_monCtrl.CTRL)._Gauge = 0;
                                         }
                                         else
                                         {
-                                            ((DORLELIOCtrl.AMeter5)_monCtrl.CTRL)._Max = 0;
-                                            ((DORLELIOCtrl.AMeter5)_monCtrl.CTRL)._Gauge = 0;
+                                            ((PMSCtrl.AMeter5)_monCtrl.CTRL)._Max = 0;
+                                            ((PMSCtrl.AMeter5)_monCtrl.CTRL)._Gauge = 0;
                                         }
                                     }
                                 }

@@ -1,12 +1,12 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using DORLELIOCurture;
-using DORLELIOLogMessage;
+using PMSCurture;
+using PMSLogMessage;
 
 namespace CyraTo
 {
-	public class frmM_OnOff : DORLELIOSkin.SkinForm
+	public class frmM_OnOff : PMSSkin.SkinForm
 	{
 		private static frmM_OnOff frmThisForm;
 		private System.ComponentModel.IContainer components;
@@ -62,7 +62,7 @@ namespace CyraTo
 			{
 				clsHMI.ExtraWrite(sAddr,1);
 			}
-			clsHMI._clsLogMess.Mess((int)DORLELIOLogMessage.LogMessage.MessageLevel.Nomal, clsHMI._sMOnOffTitle +" On", sAddr, DORLELIOLogMessage.LogMessage.ActType.Write, false);
+			clsHMI._clsLogMess.Mess((int)PMSLogMessage.LogMessage.MessageLevel.Nomal, clsHMI._sMOnOffTitle +" On", sAddr, PMSLogMessage.LogMessage.ActType.Write, false);
 		}
 
 		private void picOn_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -77,7 +77,7 @@ namespace CyraTo
 				{
 					clsHMI.ExtraWrite(sAddr,1);
 				}
-				clsHMI._clsLogMess.Mess((int)DORLELIOLogMessage.LogMessage.MessageLevel.Nomal, clsHMI._sMOnOffTitle +" On", sAddr, DORLELIOLogMessage.LogMessage.ActType.Write, false);
+				clsHMI._clsLogMess.Mess((int)PMSLogMessage.LogMessage.MessageLevel.Nomal, clsHMI._sMOnOffTitle +" On", sAddr, PMSLogMessage.LogMessage.ActType.Write, false);
 				return;
 			}
 		}
@@ -94,7 +94,7 @@ namespace CyraTo
 				{
 					clsHMI.ExtraWrite(sAddr,0);
 				}
-				clsHMI._clsLogMess.Mess((int)DORLELIOLogMessage.LogMessage.MessageLevel.Nomal, clsHMI._sMOnOffTitle +" On", sAddr, DORLELIOLogMessage.LogMessage.ActType.Read, false);
+				clsHMI._clsLogMess.Mess((int)PMSLogMessage.LogMessage.MessageLevel.Nomal, clsHMI._sMOnOffTitle +" On", sAddr, PMSLogMessage.LogMessage.ActType.Read, false);
 				return;
 			}
 		}
@@ -118,7 +118,7 @@ namespace CyraTo
 				{
 					clsHMI.ExtraWrite(sAddr,0);
 				}
-				clsHMI._clsLogMess.Mess((int)DORLELIOLogMessage.LogMessage.MessageLevel.Nomal, clsHMI._sMOnOffTitle +" Off", sAddr, DORLELIOLogMessage.LogMessage.ActType.Read, false);
+				clsHMI._clsLogMess.Mess((int)PMSLogMessage.LogMessage.MessageLevel.Nomal, clsHMI._sMOnOffTitle +" Off", sAddr, PMSLogMessage.LogMessage.ActType.Read, false);
 				return;
 			}
 			
@@ -128,7 +128,7 @@ namespace CyraTo
 			{
 				clsHMI.ExtraWrite(sAddr,1);
 			}
-			clsHMI._clsLogMess.Mess((int)DORLELIOLogMessage.LogMessage.MessageLevel.Nomal, clsHMI._sMOnOffTitle +" Off", sAddr, DORLELIOLogMessage.LogMessage.ActType.Write, false);
+			clsHMI._clsLogMess.Mess((int)PMSLogMessage.LogMessage.MessageLevel.Nomal, clsHMI._sMOnOffTitle +" Off", sAddr, PMSLogMessage.LogMessage.ActType.Write, false);
 		}
 
 		private void picOff_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -143,7 +143,7 @@ namespace CyraTo
 				{
 					clsHMI.ExtraWrite(sAddr,1);
 				}
-				clsHMI._clsLogMess.Mess((int)DORLELIOLogMessage.LogMessage.MessageLevel.Nomal, clsHMI._sMOnOffTitle +" Off", sAddr, DORLELIOLogMessage.LogMessage.ActType.Write, false);
+				clsHMI._clsLogMess.Mess((int)PMSLogMessage.LogMessage.MessageLevel.Nomal, clsHMI._sMOnOffTitle +" Off", sAddr, PMSLogMessage.LogMessage.ActType.Write, false);
 				return;
 			}
 		}
@@ -160,7 +160,7 @@ namespace CyraTo
 				{
 					clsHMI.ExtraWrite(sAddr,0);
 				}
-				clsHMI._clsLogMess.Mess((int)DORLELIOLogMessage.LogMessage.MessageLevel.Nomal, clsHMI._sMOnOffTitle +" Off", sAddr, DORLELIOLogMessage.LogMessage.ActType.Read, false);
+				clsHMI._clsLogMess.Mess((int)PMSLogMessage.LogMessage.MessageLevel.Nomal, clsHMI._sMOnOffTitle +" Off", sAddr, PMSLogMessage.LogMessage.ActType.Read, false);
 				return;
 			}
 		}

@@ -1,11 +1,11 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DORLELIOIniFile;
+using PMSIniFile;
 
 namespace CyraTo
 {
-    public partial class frmSetText_2 : DORLELIOSkin.SkinForm
+    public partial class frmSetText_2 : PMSSkin.SkinForm
     {
         #region 온오프상태 체크
         /// <summary>
@@ -458,7 +458,7 @@ namespace CyraTo
                 if (mbPictureBox)
                     ((PictureBox)clsHMI._ctrlSetTextCtrl).Image = (Image)CyraTo.Properties.Resources.ResourceManager.GetObject(lbl06_02.Text);
                 else if (mbMyPictureBox)
-                    ((DORLELIOCtrl.MyPictureBox)clsHMI._ctrlSetTextCtrl)._Image = (Image)CyraTo.Properties.Resources.ResourceManager.GetObject(lbl06_02.Text);
+                    ((PMSCtrl.MyPictureBox)clsHMI._ctrlSetTextCtrl)._Image = (Image)CyraTo.Properties.Resources.ResourceManager.GetObject(lbl06_02.Text);
                 IniFile ini1 = new IniFile();
                 ini1.Write(@"..\INI\", "IniETC.ini",
                        clsHMI._ctrlSetTextCtrl.FindForm().Name + "-" + clsHMI._ctrlSetTextCtrl.Name,
@@ -567,13 +567,13 @@ namespace CyraTo
             
             // The title is copied onto the control only when its exact type is AMeter3 or AMeter4.
             // Subclasses of these types do not match.
-            if (clsHMI._ctrlSetTextCtrl.GetType() == typeof(DORLELIOCtrl.AMeter3))
+            if (clsHMI._ctrlSetTextCtrl.GetType() == typeof(PMSCtrl.AMeter3))
             {
-                ((DORLELIOCtrl.AMeter3)clsHMI._ctrlSetTextCtrl)._Title = txt07_01.Text;
+                ((PMSCtrl.AMeter3)clsHMI._ctrlSetTextCtrl)._Title = txt07_01.Text;
             }
-            else if (clsHMI._ctrlSetTextCtrl.GetType() == typeof(DORLELIOCtrl.AMeter4))
+            else if (clsHMI._ctrlSetTextCtrl.GetType() == typeof(PMSCtrl.AMeter4))
             {
-                ((DORLELIOCtrl.AMeter4)clsHMI._ctrlSetTextCtrl)._Title = txt07_01.Text;
+                ((PMSCtrl.AMeter4)clsHMI._ctrlSetTextCtrl)._Title = txt07_01.Text;
             }
             
             return true;

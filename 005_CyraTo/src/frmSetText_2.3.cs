@@ -1,10 +1,10 @@
 using System;
-using DORLELIOIniFile;
+using PMSIniFile;
 using System.Windows.Forms;
 
 namespace CyraTo
 {
-    public partial class frmSetText_2 : DORLELIOSkin.SkinForm
+    public partial class frmSetText_2 : PMSSkin.SkinForm
     {
         #region 그룹 설정
 
