@@ -14,6 +14,7 @@ namespace PMSSkin
         public enum DlgButton
         {
             OkOnly,
+            OK = OkOnly,
             OkCancel,
             YesNo
         }
@@ -22,7 +23,8 @@ namespace PMSSkin
         {
             Error,
             Question,
-            Infomation
+            Infomation,
+            Information = Infomation
         }
 
         /// <summary>
