@@ -73,7 +73,7 @@ namespace CyraTo
                 #region [한국어,영어,베트남어 처리 OR Text Value Null 처리시 기본 Text Value Setting 처리]
 
                 // Button is never in the type list above, so only Labels reach this branch.
-                if (ctrl.GetType() == typeof(Label) || ctrl.GetType() == typeof(Button))
+                if (ctrl.GetType() == typeof(Label) || ctrl.GetType() == typeof(System.Windows.Forms.Button))
                 {
                     if (ctrl.Text != null && ctrl.Text != "")
                     {

@@ -642,7 +642,7 @@ namespace CyraTo
                     // before ShowDialog. It is cleared afterwards so no stale control is kept.
                     clsHMI._ctrlSetTextCtrl = (Control)sender;
                     Form objFrm = null;
-                    objFrm = frmSetText_1.Instance();
+                    objFrm = frmSetText_2.Instance();
                     objFrm.Left = Cursor.Position.X;
                     objFrm.Top = Cursor.Position.Y;
                     // The dialog opens at the cursor and is pushed back inside the screen. If it

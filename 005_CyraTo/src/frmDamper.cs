@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using PMSIniFile;
 using PMSLogMessage;
-using PMSCtrl.SavingEnergy;
 using PMSCurture;
 using PMSSkin;
 

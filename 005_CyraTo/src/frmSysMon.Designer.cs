@@ -10,6 +10,10 @@ namespace CyraTo
     {
         private IContainer components = null;
         private Timer timer1;
+        private PictureBox picInput1;
+        private PictureBox picInput2;
+        private PictureBox picOutput1;
+        private PictureBox picOutput2;
 
         protected override void Dispose(bool disposing)
         {
@@ -24,7 +28,23 @@ namespace CyraTo
         {
             this.components = new Container();
             this.timer1 = new Timer(this.components);
+            this.picInput1 = new PictureBox();
+            this.picInput2 = new PictureBox();
+            this.picOutput1 = new PictureBox();
+            this.picOutput2 = new PictureBox();
             base.SuspendLayout();
+            // Input cards: the slot is the last digit of the name. Output cards: Tag "O,<slot>".
+            PictureBox[] cards = { this.picInput1, this.picInput2, this.picOutput1, this.picOutput2 };
+            for (int i = 0; i < cards.Length; i++)
+            {
+                cards[i].BackColor = Color.DimGray;
+                cards[i].Location = new Point(20, 20 + i * 175);
+                cards[i].Size = new Size(270, 150);
+                cards[i].Name = (i < 2 ? "picInput" : "picOutput") + (i % 2 + 1).ToString();
+                cards[i].Tag = (i < 2 ? "I," : "O,") + (i % 2 + 1).ToString();
+                cards[i].Paint += (i < 2) ? new PaintEventHandler(this.InputCard_Paint) : new PaintEventHandler(this.OutputCard_Paint);
+                base.Controls.Add(cards[i]);
+            }
             this.timer1.Enabled = true;
             this.timer1.Interval = 250;
             this.timer1.Tick += new EventHandler(this.timer1_Tick);
@@ -41,6 +61,7 @@ namespace CyraTo
             base.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "System Monitor";
             base.TopMost = true;
+            base.Load += new EventHandler(this.frmSysMon_Load);
             base.ResumeLayout(false);
         }
     }
