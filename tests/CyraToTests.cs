@@ -147,5 +147,100 @@ namespace Tests
             Assert.True(Ui.PumpUntil(() => blink.Visible));
             f.Close(); plc.Stop();
         }
+    
+        [Fact]
+        public void TenKeyWritesTheScaledValueAndRefusesOutOfRange()
+        {
+            string root;
+            Plc plc = Plant(out root);
+            Label lbl = new Label { Name = "lblSet", Tag = "INPUT_TAG@DW20@0@100@0@1000", Text = "0" };
+            Form f = Screen(lbl);
+            new ToutchTag(f);
+            Ui.Later(() =>
+            {
+                frmTenKey key = Ui.Open<frmTenKey>();
+                if (key == null) return false;
+                Ui.Set(key, "txtValue", "150");
+                Ui.Later(() => { if (clsHMI._clsDlgBox == null) return false; Ui.Press(clsHMI._clsDlgBox, "btnOk"); return true; });
+                Ui.Press(key, "btnOK");
+                Ui.Set(key, "txtValue", "50");
+                Ui.Press(key, "btnOK");
+                return true;
+            });
+            Click(lbl);
+            Assert.True(Ui.PumpUntil(() => plc.D[20] == 500));
+            Assert.DoesNotContain("WRITE(1500)", File.ReadAllText(root + "LOG/APP/" + DateTime.Now.ToString("yyyyMMdd") + ".log"));
+            f.Close(); plc.Stop();
+        }
+
+        [Fact]
+        public void MaxMinSavesTheRangeAndTheScreenFollows()
+        {
+            string root;
+            Plc plc = Plant(out root);
+            PMSIniFile.IniFile ini = new PMSIniFile.IniFile();
+            foreach (string kv in new[] { "MEM_MIN=0", "MEM_MAX=100", "PLC_MIN=0", "PLC_MAX=1000" })
+                ini.Write("..\\INI\\", "IniDataSet.ini", "DW30", kv.Split('=')[0], kv.Split('=')[1]);
+            Label lbl = new Label { Name = "lblLevel", Tag = "TAG@DW30;MAXMIN_SET@레벨@DW30", Text = "0" };
+            Form f = Screen(lbl);
+            ToutchTag tag = new ToutchTag(f);
+            clsHMI.dgResetTagAddr reset = tag.ResetTagAddr;
+            clsHMI.ResetTagAddr_EVENT += reset;
+            clsHMI._blnAMeterSet = true;
+            try
+            {
+                plc.D[30] = 500;
+                Assert.True(Ui.PumpUntil(() => lbl.Text == "50"), lbl.Text);
+                Click(lbl);
+                frmMaxMin frm = null;
+                Assert.True(Ui.PumpUntil(() => (frm = Ui.Open<frmMaxMin>()) != null));
+                Ui.Set(frm, "txtSet0", "200");
+                Ui.Press(frm, "btnOK");
+                Assert.Equal("200", ini.Read("..\\INI\\", "IniDataSet.ini", "DW30", "MEM_MAX"));
+                Assert.True(Ui.PumpUntil(() => lbl.Text == "100"), lbl.Text);
+            }
+            finally
+            {
+                clsHMI._blnAMeterSet = false;
+                clsHMI.ResetTagAddr_EVENT -= reset;
+                f.Close(); plc.Stop();
+            }
+        }
+
+        [Fact]
+        public void DesignModeMovesAndEditsControlsAndSavesThem()
+        {
+            string root;
+            Plc plc = Plant(out root);
+            PMSIniFile.IniFile ini = new PMSIniFile.IniFile();
+            ini.Write("..\\INI\\", "IniApp.ini", "FORM DESIGN", "GRAPHIC_DESIGN", "True");
+            Label lbl = new Label { Name = "lblMove", Tag = "TAG@DW10", Text = "원래", Location = new Point(50, 60) };
+            Form f = Screen(lbl);
+            new ToutchTag(f);
+            f.Activate();
+            Raise(lbl, "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+            Ui.Key(lbl, Keys.Right);
+            Assert.True(Ui.PumpUntil(() => lbl.Left == 51), lbl.Left.ToString());
+            Assert.Equal("51", ini.Read("..\\INI\\", "IniETC.ini", "frmTest-lblMove", "LEFT"));
+
+            clsHMI._ctrlSetTextCtrl = lbl;
+            frmSetText_2 edit = frmSetText_2.Instance();
+            edit.Show();
+            Ui.Set(edit, "textBox1", "새 이름");
+            Ui.Set(edit, "txt04_01", "DW40");
+            Ui.Press(edit, "btnApply");
+            Assert.Equal("새 이름", lbl.Text);
+            Assert.Equal("TAG@DW40;", lbl.Tag);
+            Assert.Equal("TAG@DW40;", ini.Read("..\\INI\\", "IniETC.ini", "frmTest-lblMove", "Tag"));
+            edit.Close();
+            f.Close();
+
+            ini.Write("..\\INI\\", "IniApp.ini", "FORM DESIGN", "GRAPHIC_DESIGN", "False");
+            Label again = new Label { Name = "lblMove", Tag = "TAG@DW10", Text = "원래", Location = new Point(50, 60) };
+            Form f2 = Screen(again);
+            new ToutchTag(f2);
+            Assert.Equal(51, again.Left);
+            f2.Close(); plc.Stop();
+        }
     }
 }

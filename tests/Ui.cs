@@ -32,6 +32,41 @@ namespace Tests
             t.Start();
         }
 
+        /// <summary>Runs act on each timer tick until it returns true (for windows opened modally).</summary>
+        public static void Later(Func<bool> act)
+        {
+            Timer t = new Timer { Interval = 300 };
+            t.Tick += delegate { if (act()) t.Stop(); };
+            t.Start();
+        }
+
+        public static T Open<T>() where T : Form
+        {
+            foreach (Form f in Application.OpenForms)
+                if (f is T && f.Visible) return (T)f;
+            return null;
+        }
+
+        public static void Set(Form f, string name, string text)
+        {
+            f.Controls.Find(name, true)[0].Text = text;
+        }
+
+        public static void Press(Form f, string name)
+        {
+            ((IButtonControl)f.Controls.Find(name, true)[0]).PerformClick();
+        }
+
+        /// <summary>Posts a key-down message to the control, as the X server's key press would arrive (SendKeys does not reach Mono's queue here).</summary>
+        public static void Key(Control c, Keys key)
+        {
+            System.Reflection.Assembly swf = typeof(Form).Assembly;
+            Type msg = swf.GetType("System.Windows.Forms.Msg");
+            swf.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic,
+                null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+                .Invoke(null, new object[] { c.Handle, Enum.ToObject(msg, 0x100), (IntPtr)(int)key, IntPtr.Zero });
+        }
+
         public static Bitmap Paint(Control c)
         {
             Bitmap b = new Bitmap(c.Width, c.Height);
