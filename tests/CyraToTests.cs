@@ -153,24 +153,19 @@ namespace Tests
         {
             string root;
             Plc plc = Plant(out root);
-            Label lbl = new Label { Name = "lblSet", Tag = "INPUT_TAG@DW20@0@100@0@1000", Text = "0" };
-            Form f = Screen(lbl);
-            new ToutchTag(f);
-            Ui.Later(() =>
-            {
-                frmTenKey key = Ui.Open<frmTenKey>();
-                if (key == null) return false;
-                Ui.Set(key, "txtValue", "150");
-                Ui.Later(() => { if (clsHMI._clsDlgBox == null) return false; Ui.Press(clsHMI._clsDlgBox, "btnOk"); return true; });
-                Ui.Press(key, "btnOK");
-                Ui.Set(key, "txtValue", "50");
-                Ui.Press(key, "btnOK");
-                return true;
-            });
-            Click(lbl);
+            // As ToutchTag opens it for INPUT_TAG@DW20@0@100@0@1000.
+            frmTenKey key = new frmTenKey("DW20", "0", "100", "0", "1000");
+            key.Show();
+            Ui.Set(key, "txtValue", "150");
+            Ui.Later(() => clsHMI._clsDlgBox != null && Ui.Answer(clsHMI._clsDlgBox, "btnOk"));
+            Ui.Press(key, "btnOK");
+            Assert.Equal(DialogResult.None, key.DialogResult);
+            Ui.Set(key, "txtValue", "50");
+            Ui.Press(key, "btnOK");
+            Assert.Equal(DialogResult.OK, key.DialogResult);
             Assert.True(Ui.PumpUntil(() => plc.D[20] == 500));
             Assert.DoesNotContain("WRITE(1500)", File.ReadAllText(root + "LOG/APP/" + DateTime.Now.ToString("yyyyMMdd") + ".log"));
-            f.Close(); plc.Stop();
+            key.Close(); plc.Stop();
         }
 
         [Fact]

@@ -30,7 +30,9 @@ namespace Tests
             Ui.ClickLater(() => dlg, "btnNo");
             Assert.Equal(DialogResult.No, dlg.ShowDialog());
             dlg.Dispose();
-            Assert.NotSame(dlg, Dlg.Instance());
+            Dlg next = Dlg.Instance();
+            Assert.NotSame(dlg, next);
+            next.Dispose();
         }
 
         [Fact]

@@ -21,22 +21,23 @@ namespace Tests
         /// <summary>Clicks the named button of the next form that opens modally.</summary>
         public static void ClickLater(Func<Form> form, string button)
         {
-            Timer t = new Timer { Interval = 300 };
-            t.Tick += delegate
-            {
-                Form f = form();
-                if (f == null || !f.Visible) return;
-                t.Stop();
-                ((IButtonControl)f.Controls.Find(button, true)[0]).PerformClick();
-            };
-            t.Start();
+            Later(() => form() != null && Answer(form(), button));
+        }
+
+        /// <summary>Clicks a button of a shown modal form; true once the form has its answer (a click before its buttons are ready is lost).</summary>
+        public static bool Answer(Form f, string button)
+        {
+            if (!f.Visible) return false;
+            Press(f, button);
+            return f.DialogResult != DialogResult.None;
         }
 
         /// <summary>Runs act on each timer tick until it returns true (for windows opened modally).</summary>
         public static void Later(Func<bool> act)
         {
             Timer t = new Timer { Interval = 300 };
-            t.Tick += delegate { if (act()) t.Stop(); };
+            // Stopped while act runs: act may open a modal window, whose loop would tick again.
+            t.Tick += delegate { t.Stop(); if (!act()) t.Start(); };
             t.Start();
         }
 
