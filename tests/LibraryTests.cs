@@ -92,6 +92,7 @@ namespace Tests
             finally
             {
                 System.Windows.Forms.Application.CurrentCulture = before;
+                CurtureXml._clsCurtureXml = null;
             }
         }
 

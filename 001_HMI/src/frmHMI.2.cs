@@ -478,7 +478,7 @@ namespace HMI
         {
             if (CurtureXml.GetCultureName() != "ko" && CurtureXml._clsCurtureXml != null && CurtureXml._clsCurtureXml.Exists)
             {
-                CyraTo.frmCurtureText frm = new CyraTo.frmCurtureText();
+                PMSCommon.frmCurtureText frm = new PMSCommon.frmCurtureText();
                 frm.ShowDialog();
                 frm.Dispose();
             }

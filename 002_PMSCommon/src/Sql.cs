@@ -17,17 +17,17 @@ namespace PMSCommon
 		public Sql(string DataPath, string DataName)
 		{
 			msConnString = string.Format("PROVIDER=Microsoft.Jet.OLEDB.4.0;DATA SOURCE={0}{1};", DataPath, DataName);
+			_LOG_MESS = new PMSLogMessage.LogMessage(msLogPath);
 			ExistsDB(DataPath, DataName);
 			mOleDbConn = new OleDbConnection(msConnString);
-			_LOG_MESS = new PMSLogMessage.LogMessage(msLogPath);
 		}
 		public Sql(string LogPath, string DataPath, string DataName)
 		{
 			msLogPath = LogPath;
 			msConnString = string.Format("PROVIDER=Microsoft.Jet.OLEDB.4.0;DATA SOURCE={0}{1};", DataPath, DataName);
+			_LOG_MESS = new PMSLogMessage.LogMessage(msLogPath);
 			ExistsDB(DataPath, DataName);
 			mOleDbConn = new OleDbConnection(msConnString);
-			_LOG_MESS = new PMSLogMessage.LogMessage(msLogPath);
 		}
 
 		~Sql()

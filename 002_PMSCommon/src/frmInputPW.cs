@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using PMSSkin.Dlg;
+using static PMSSkin.Dlg;
 using CyraTo;
 using PMSSkin;
 
