@@ -25,7 +25,7 @@ namespace Tests
         public static Plc Plant(out string root)
         {
             Plc plc = ENetTests.StartPlc();
-            ENet net = ENetTests.Link(plc, "DW,0,200", "KW,0,10");
+            ENet net = ENetTests.Link(plc, "DW,0,200", "KW,0,10", "MW,0,100");
             root = Path.GetDirectoryName(Path.GetDirectoryName(Environment.CurrentDirectory + "/")) + "/";
             net.NetRun();
             MonitorTag.InitColor();
