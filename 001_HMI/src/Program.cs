@@ -130,6 +130,17 @@ namespace HMI
         public static GALDEVEL.ENet _ExternalENet;
 
         /// <summary>
+        /// PLC RS232 통신 CNetControl
+        /// </summary>
+        public static GALDEVEL.CNet _CNet;
+
+        /// <summary>
+        /// Trip 메세지별 마지막 수신 시각 (발생 1회 기록용)
+        /// </summary>
+        private static System.Collections.Generic.Dictionary<string, DateTime> _dtTripSeen = new System.Collections.Generic.Dictionary<string, DateTime>();
+        private const int _iTripGapSec = 3;
+
+        /// <summary>
         /// 외부 PLC이용 Event - IniApp.ini 파일내에 EXTERNAL_PLC이용 TRUE
         /// </summary>
         public static bool _bExternalPLC = false;
@@ -211,6 +222,23 @@ namespace HMI
                 _ExternalENet.NetRun();
             }
             #endregion //외부 PLC통신 시작
+
+            #region 추가 PLC통신 시작
+            //IniApp.ini 파일에 EXTRA_PLC 항목이 TRUE면 EXTRA_PLC 테그의 쓰기를 추가 PLC에도 보낸다.
+            if (_INI.Read(@"..\INI\", "IniApp.ini", "FORM DESIGN", "EXTRA_PLC").ToUpper() == "TRUE")
+            {
+                CyraTo.clsHMI._clsExtraENet = new GALDEVEL.ExtraENet("ExtraENet", @"..\LOG\EXTRAENET\", "..\\INI\\", CyraTo.clsHMI._sExtraENetIniFile);
+                CyraTo.clsHMI._bExtraEPLC = true;
+                CyraTo.clsHMI._clsExtraENet.NetRun();
+            }
+            #endregion //추가 PLC통신 시작
+
+            #region RS232 통신 시작
+            _CNet = new GALDEVEL.CNet(CyraTo.clsHMI._sCNetLogPath, "..\\INI\\", CyraTo.clsHMI._sCNetIniFile);
+            _CNet.Comm_EVENT += new GALDEVEL.CNet.dgComm_EVENT(CNET_EVENT);
+            CyraTo.clsHMI._clsCNet = _CNet;
+            _CNet.NetRun();
+            #endregion //RS232 통신 시작
             
             #region MDB 파일 정보 연관
             // The database path is relative to the working directory, and it is shared with other
@@ -229,6 +257,8 @@ namespace HMI
             CyraTo.clsHMI._blnAMeterOnOffTime = _bAMeterOnOffTime;
             //Trip List Message Reset
             CyraTo.clsHMI.TripMess_EVENT_1 += new CyraTo.clsHMI.dgTripMess_1(TripMessage_1);
+            //Trip 발생 기록 (TBL_TRIP)
+            CyraTo.clsHMI.TripMess_EVENT += new CyraTo.clsHMI.dgTripMess(TripMessage);
             #endregion //HMI Event 처리
 
             #region Main Form 시작
@@ -311,6 +341,30 @@ namespace HMI
             }
         }
         #endregion //ResetTagAddr
+
+        #region TripMessage
+        /// <summary>
+        /// TripMess_EVENT comes on every poll while a trip stands; a message not seen for
+        /// _iTripGapSec seconds starts a new occurrence, which is recorded once in TBL_TRIP.
+        /// </summary>
+        public static void TripMessage(string sMess)
+        {
+            DateTime dtLast;
+            bool bNew = !_dtTripSeen.TryGetValue(sMess, out dtLast) || dtLast.AddSeconds(_iTripGapSec) < DateTime.Now;
+            _dtTripSeen[sMess] = DateTime.Now;
+            if (!bNew || _SQL == null)
+            {
+                return;
+            }
+            PMSCommon.TblTrip trip = new PMSCommon.TblTrip();
+            trip.sT_DATE = DateTime.Now.ToString("yyyy-MM-dd");
+            trip.sT_TIME = DateTime.Now.ToString("HH:mm:ss.fff");
+            trip.sT_SHOW = _FRM != null ? _FRM.Name : "";
+            trip.bT_EOCR = sMess.EndsWith(" EOCR");
+            trip.sT_MEMO = sMess;
+            trip.InsertTbl(_SQL);
+        }
+        #endregion //TripMessage
 
         #region TripMessage_1
         public static void TripMessage_1(string sMess)
@@ -620,14 +674,14 @@ namespace HMI
                 else if (e == GALDEVEL.CNet.CommEvent.Received)
                 {
                 }
-                else if (e == GALDEVEL.CNet.CommEvent.NetStart)
+                else if (e == GALDEVEL.CNet.CommEvent.CommStart)
                 {
                     _LOG_MESS.Mess("Cnet 접속 연결중...", false);
                     _STSBAR.FillRectangle(new System.Drawing.SolidBrush(System.Drawing.Color.Blue), _iCNETICON_POS + 13, 4, 6, 5);
                     _STSBAR.FillRectangle(new System.Drawing.SolidBrush(System.Drawing.Color.DarkCyan), _iCNETICON_POS + 13, 13, 6, 5);
 
                 }
-                else if (e == GALDEVEL.CNet.CommEvent.NetEnd)
+                else if (e == GALDEVEL.CNet.CommEvent.CommEnd)
                 {
                     _LOG_MESS.Mess("Cnet 접속 해제중...", false);
                     _STSBAR.FillRectangle(new System.Drawing.SolidBrush(System.Drawing.Color.Gray), _iCNETICON_POS + 13, 4, 6, 5);

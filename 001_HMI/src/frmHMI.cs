@@ -643,7 +643,7 @@ namespace HMI
         {
             switch (pType)
             {
-                case PMSLogMessage.LogMessage.ProgressType.PROGRESS_START:
+                case PMSLogMessage.LogMessage.ProgressType.Show:
                     // Value is not reset here, so a new run starts from wherever the last POS left
                     // it, clamped to the new Maximum only if the caller sends POS again.
                     this.progressBar1.Maximum = iValue;
@@ -653,11 +653,11 @@ namespace HMI
                     mdtProgress = DateTime.Now;
                     break;
 
-                case PMSLogMessage.LogMessage.ProgressType.PROGRESS_POS:
+                case PMSLogMessage.LogMessage.ProgressType.Value:
                     progressBar1.Value = iValue;
                     break;
 
-                case PMSLogMessage.LogMessage.ProgressType.PROGRESS_END:
+                case PMSLogMessage.LogMessage.ProgressType.End:
                     progressBar1.Visible = false;
                     mbProgressChk = false;
                     mdtProgress = DateTime.Now;
@@ -733,7 +733,7 @@ namespace HMI
 			{
                 // The system monitor is modeless and not disposed here. Every double-click on the
                 // Cnet panel opens another instance.
-                System.Windows.Forms.Form frmSys = new frmSysMon();
+                System.Windows.Forms.Form frmSys = new CyraTo.frmSysMon();
                 frmSys.ShowInTaskbar = false;
                 frmSys.Show();
 				return;
