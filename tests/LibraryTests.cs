@@ -56,8 +56,9 @@ namespace Tests
             Assert.Equal(2, lines.Length);
             Assert.EndsWith("hello", lines[0]);
             Assert.EndsWith(";[정상];Enet0;LIFT;ON;DX100B", lines[1]);
-            Assert.Equal(new[] { "hello", "hello" }, seen);
-            Assert.Equal(new[] { "DX100B----LIFT" }, seen1);
+            // Links and screens of other tests may still be logging through the same static events.
+            Assert.Equal(2, seen.FindAll(m => m == "hello").Count);
+            Assert.Contains("DX100B----LIFT", seen1);
             Assert.Equal(new List<LogMessage.ProgressType> { LogMessage.ProgressType.Show, LogMessage.ProgressType.Value, LogMessage.ProgressType.End }, progress);
         }
 

@@ -681,7 +681,9 @@ namespace HMI
             this.Controls.Add(this.label343);
             this.Controls.Add(this.label356);
             this.Controls.Add(this.label66);
+            this.Location = new System.Drawing.Point(0, 0);
             this.Name = "frmHMI";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "HMI";
             this.Load += new System.EventHandler(this.frmHMI_Load);
             this.Resize += new System.EventHandler(this.frmHMI_Resize);

@@ -1,0 +1,134 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using HMI;
+using PlcServer;
+using PMSCommon;
+using Xunit;
+
+namespace Tests
+{
+    public class ProgramTests
+    {
+        private static readonly Type Program = typeof(frmHMI).Assembly.GetType("HMI.Program");
+
+        /// <summary>
+        /// Starts the program through its own Main, with the shipped INI files pointed at a PLC
+        /// stand-in, runs body inside its message loop once the main screen shows, then closes it.
+        /// </summary>
+        private static void RunProgram(Action<frmHMI, Plc, string> body)
+        {
+            string root = Env.Fresh();
+            string shipped = Path.GetDirectoryName(typeof(Env).Assembly.Location) + "/../../INI/";
+            File.Copy(shipped + "IniApp.ini", root + "INI/IniApp.ini");
+            File.Copy(shipped + "IniEnet.ini", root + "INI/IniEnet.ini");
+            Plc plc = ENetTests.StartPlc();
+            new PMSIniFile.IniFile().Write(root + "INI/", "IniEnet.ini", "ENET", "IP_PORT", plc.Port.ToString());
+            Exception failure = null;
+            Ui.Later(() =>
+            {
+                frmHMI frm = (frmHMI)Program.GetField("_FRM").GetValue(null);
+                if (frm == null || !frm.Visible) return false;
+                try { body(frm, plc, root); }
+                catch (Exception e) { failure = e; }
+                // The links' threads draw their lamps through _STSBAR: no drawing on a closed window.
+                Program.GetField("_STSBAR").SetValue(null, null);
+                Ui.PumpUntil(() => false, 300);
+                frm.Close();
+                return true;
+            });
+            Program.GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            // Main's static handlers stay subscribed; with no form they pass events on.
+            Program.GetField("_FRM").SetValue(null, null);
+            plc.Stop();
+            if (failure != null) throw new Exception(failure.Message, failure);
+        }
+
+        private static Control Tagged(Form frm, string tag)
+        {
+            foreach (Control c in frm.Controls)
+                if (c.Tag as string == tag) return c;
+            throw new ArgumentException(tag);
+        }
+
+        /// <summary>A pixel of the screen; Color.Empty while the X server has no image for it yet.</summary>
+        private static Color ScreenPixel(Control c, int x, int y)
+        {
+            using (Bitmap b = new Bitmap(1, 1))
+            {
+                try
+                {
+                    using (Graphics g = Graphics.FromImage(b))
+                        g.CopyFromScreen(c.PointToScreen(new Point(x, y)), Point.Empty, new Size(1, 1));
+                }
+                catch (InvalidOperationException)
+                {
+                    return Color.Empty;
+                }
+                return b.GetPixel(0, 0);
+            }
+        }
+
+        /// <summary>Presses the button of the next message box the program shows.</summary>
+        private static void AnswerMessageBox()
+        {
+            Ui.Later(() =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.GetType().Name == "MessageBoxForm" && f.Visible) { f.Close(); return true; }
+                return false;
+            });
+        }
+
+        [Fact]
+        public void ScreenShowsValuesCommandsLinkAndTrips()
+        {
+            RunProgram((frm, plc, root) =>
+            {
+                Label value = (Label)Tagged(frm, "TAG@DW0");
+                plc.D[0] = 1234;
+                Assert.True(Ui.PumpUntil(() => value.Text == "1234"), value.Text);
+
+                CyraToTests.Click(Tagged(frm, "TOUTCH@운전@KX0010@SET"));
+                Assert.True(Ui.PumpUntil(() => (plc.K[1] & 1) == 1));
+
+                StatusBar bar = frm.statusBar1;
+                int x = (int)Program.GetField("_iENETICON_POS").GetValue(null) + 10;
+                Assert.True(Ui.PumpUntil(() => { Color c = ScreenPixel(bar, x, 7); return c.B > 100 || c.R > 200; }), ScreenPixel(bar, x, 7).ToString() + bar.PointToScreen(new Point(x, 7)) + frm.Bounds + x);
+
+                plc.D[10] |= 1 << 3;
+                Ui.PumpUntil(() => false, 2000);
+                DataTable trips = new DataTable();
+                new TblTrip().LoadTbl(clsCommon._SQL, DateTime.Today.ToString("yyyy-MM-dd"), "", ref trips);
+                Assert.Single(trips.Rows);
+                Assert.Equal("믹서 과부하", trips.Rows[0]["sT_MEMO"]);
+                Assert.Equal("frmHMI", trips.Rows[0]["sT_SHOW"]);
+            });
+        }
+
+        [Fact]
+        public void PlcDataIsSavedAndWrittenBack()
+        {
+            RunProgram((frm, plc, root) =>
+            {
+                plc.D[5200] = 11; plc.D[5299] = 22; plc.D[11000] = 33;
+                ContextMenuStrip menu = frm.ContextMenuStrip;
+                AnswerMessageBox();
+                menu.Items["cmnusReadPlcData"].PerformClick();
+                Assert.True(Ui.PumpUntil(() => File.Exists(root + "INI/PlcData.plc") && File.ReadAllText(root + "INI/PlcData.plc").Contains("DW11900="), 15000));
+                string data = File.ReadAllText(root + "INI/PlcData.plc");
+                Assert.Contains("DW5200=11,0,", data);
+                Assert.Contains(",22\r\n", data);
+                Assert.Contains("DW11000=33,", data);
+
+                plc.D[5200] = 0; plc.D[11000] = 0;
+                Ui.Later(() => { PMSCommon.frmInputPW pw = Ui.Open<PMSCommon.frmInputPW>(); if (pw == null) return false; Ui.Set(pw, "textBox1", DateTime.Now.Minute.ToString("0#") + "!@"); Ui.Press(pw, "btnOK"); AnswerMessageBox(); return true; });
+                menu.Items["cmnusWritePlcData"].PerformClick();
+                Assert.True(Ui.PumpUntil(() => plc.D[5200] == 11 && plc.D[11000] == 33, 15000));
+            });
+        }
+    }
+}
