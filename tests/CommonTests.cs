@@ -28,6 +28,12 @@ namespace Tests
             Assert.True(sql._bOpen);
             Assert.Contains("데이타 파일 생성", File.ReadAllText(root + "LOG/SQL/" + DateTime.Now.ToString("yyyyMMdd") + ".log"));
 
+            // The first read finds no table: LoadTbl creates it from the missing-table error.
+            DataTable none = new DataTable();
+            new TblTrip().LoadTbl(sql, "2026-12-14", "", ref none);
+            Assert.Empty(none.Rows);
+            Assert.Contains("TBL_TRIP TABLE 생성", File.ReadAllText(root + "LOG/SQL/" + DateTime.Now.ToString("yyyyMMdd") + ".log"));
+
             new TblTrip { sT_DATE = "2026-12-14", sT_TIME = "10:00:00", sT_SHOW = "frmHMI", bT_EOCR = true, sT_MEMO = "믹서 과부하" }.InsertTbl(sql);
             new TblTrip { sT_DATE = "2026-12-13", sT_TIME = "09:00:00", sT_SHOW = "frmHMI", bT_EOCR = false, sT_MEMO = "다른 날" }.InsertTbl(sql);
             DataTable dt = new DataTable();

@@ -65,6 +65,7 @@ namespace Tests
             Assert.True(net.RegAddrChk("DW99"));
             Assert.True(net.RegAddrChk("MX0009"));
             Assert.False(net.RegAddrChk("DW100"));
+            Assert.False(net.RegAddrChk("DD99"));
             Assert.False(net.RegAddrChk("KW0"));
             plc.Stop();
         }

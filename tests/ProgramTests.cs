@@ -114,20 +114,21 @@ namespace Tests
         {
             RunProgram((frm, plc, root) =>
             {
+                for (int i = 1; i < 99; i++) plc.D[5200 + i] = (ushort)(10000 + i);
                 plc.D[5200] = 11; plc.D[5299] = 22; plc.D[11000] = 33;
                 ContextMenuStrip menu = frm.ContextMenuStrip;
                 AnswerMessageBox();
                 menu.Items["cmnusReadPlcData"].PerformClick();
                 Assert.True(Ui.PumpUntil(() => File.Exists(root + "INI/PlcData.plc") && File.ReadAllText(root + "INI/PlcData.plc").Contains("DW11900="), 15000));
                 string data = File.ReadAllText(root + "INI/PlcData.plc");
-                Assert.Contains("DW5200=11,0,", data);
+                Assert.Contains("DW5200=11,10001,", data);
                 Assert.Contains(",22\r\n", data);
                 Assert.Contains("DW11000=33,", data);
 
-                plc.D[5200] = 0; plc.D[11000] = 0;
+                plc.D[5200] = 0; plc.D[5299] = 0; plc.D[11000] = 0;
                 Ui.Later(() => { PMSCommon.frmInputPW pw = Ui.Open<PMSCommon.frmInputPW>(); if (pw == null) return false; Ui.Set(pw, "textBox1", DateTime.Now.Minute.ToString("0#") + "!@"); Ui.Press(pw, "btnOK"); AnswerMessageBox(); return true; });
                 menu.Items["cmnusWritePlcData"].PerformClick();
-                Assert.True(Ui.PumpUntil(() => plc.D[5200] == 11 && plc.D[11000] == 33, 15000));
+                Assert.True(Ui.PumpUntil(() => plc.D[5200] == 11 && plc.D[5299] == 22 && plc.D[11000] == 33, 15000));
             });
         }
     }

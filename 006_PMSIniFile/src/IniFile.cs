@@ -49,11 +49,11 @@ namespace PMSIniFile
             {
                 // The buffer size and the size passed to the call must stay equal, or the call may
                 // write past the buffer.
-                StringBuilder s = new StringBuilder(255);
+                StringBuilder s = new StringBuilder(1024);
 
-                // Values longer than 254 characters come back cut off, because the buffer of 255
-                // also holds the terminating null.
-                GetPrivateProfileString(SectionName.ToUpper(), Key.ToUpper(), "", s, 255, Path + File);
+                // The buffer holds a row of 100 PLC words (PlcData.plc); longer values come back
+                // cut off, because the buffer also holds the terminating null.
+                GetPrivateProfileString(SectionName.ToUpper(), Key.ToUpper(), "", s, 1024, Path + File);
 
                 return s.ToString();
             }
