@@ -116,7 +116,7 @@ namespace Tests
             {
                 for (int i = 1; i < 99; i++) plc.D[5200 + i] = (ushort)(10000 + i);
                 plc.D[5200] = 11; plc.D[5299] = 22; plc.D[11000] = 33;
-                ContextMenuStrip menu = frm.ContextMenuStrip;
+                ContextMenuStrip menu = (ContextMenuStrip)typeof(frmHMI).GetField("contextMenuStrip2", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
                 AnswerMessageBox();
                 menu.Items["cmnusReadPlcData"].PerformClick();
                 Assert.True(Ui.PumpUntil(() => File.Exists(root + "INI/PlcData.plc") && File.ReadAllText(root + "INI/PlcData.plc").Contains("DW11900="), 15000));

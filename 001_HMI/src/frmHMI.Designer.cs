@@ -606,7 +606,6 @@ namespace HMI
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.WhiteSmoke;
             this.ClientSize = new System.Drawing.Size(1280, 1000);
-            this.ContextMenuStrip = this.contextMenuStrip2;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Controls.Add(this.statusBar1);
             this.Controls.Add(this.progressBar1);
