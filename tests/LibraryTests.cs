@@ -19,8 +19,9 @@ namespace Tests
             Env.Fresh();
             IniFile ini = new IniFile();
             ini.Write("..\\INI\\", "Test.ini", "FORM DESIGN", "EXTRA_PLC", "TRUE");
-            ini.Write("..\\INI\\", "Test.ini", "form design", "Other", "7");
             ini.Write("..\\INI\\Test.ini", "SECOND", "KEY", "x");
+            // A new key of a section that is not the last one goes into that section.
+            ini.Write("..\\INI\\", "Test.ini", "form design", "Other", "7");
             ini.Write("..\\INI\\", "Test.ini", "FORM DESIGN", "EXTRA_PLC", "FALSE");
             IniFile fresh = new IniFile();
             Assert.Equal("FALSE", fresh.Read("..\\INI\\", "Test.ini", "Form Design", "extra_plc"));
