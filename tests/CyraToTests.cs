@@ -55,12 +55,12 @@ namespace Tests
             f.Close(); plc.Stop();
         }
 
-        public static void Raise(Control c, string sEvent, EventArgs e)
+        internal static void Raise(Control c, string sEvent, EventArgs e)
         {
             typeof(Control).GetMethod("On" + sEvent, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { e });
         }
 
-        public static void Click(Control c)
+        internal static void Click(Control c)
         {
             MouseEventArgs m = new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0);
             Raise(c, "MouseDown", m);
