@@ -97,7 +97,9 @@ namespace Tests
 
                 StatusBar bar = frm.statusBar1;
                 int x = (int)Program.GetField("_iENETICON_POS").GetValue(null) + 10;
-                Assert.True(Ui.PumpUntil(() => { Color c = ScreenPixel(bar, x, 7); return c.B > 100 || c.R > 200; }), ScreenPixel(bar, x, 7).ToString() + bar.PointToScreen(new Point(x, 7)) + frm.Bounds + x);
+                // The receive lamp is drawn Blue or Red (Yellow on a PLC error) once connected; grey before.
+                int[] lit = { Color.Blue.ToArgb(), Color.Red.ToArgb(), Color.Yellow.ToArgb() };
+                Assert.True(Ui.PumpUntil(() => Array.IndexOf(lit, ScreenPixel(bar, x, 7).ToArgb()) >= 0), ScreenPixel(bar, x, 7).ToString());
 
                 plc.D[10] |= 1 << 3;
                 Ui.PumpUntil(() => false, 2000);
