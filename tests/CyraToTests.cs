@@ -55,6 +55,13 @@ namespace Tests
             f.Close(); plc.Stop();
         }
 
+        /// <summary>IniDataSet.ini scaling of a section: 0..100 on the screen for 0..1000 in the PLC.</summary>
+        internal static void Scaling(string section)
+        {
+            foreach (string kv in new[] { "MEM_MIN=0", "MEM_MAX=100", "PLC_MIN=0", "PLC_MAX=1000" })
+                new PMSIniFile.IniFile().Write("..\\INI\\", "IniDataSet.ini", section, kv.Split('=')[0], kv.Split('=')[1]);
+        }
+
         internal static void Raise(Control c, string sEvent, EventArgs e)
         {
             typeof(Control).GetMethod("On" + sEvent, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { e });
@@ -174,8 +181,7 @@ namespace Tests
             string root;
             Plc plc = Plant(out root);
             PMSIniFile.IniFile ini = new PMSIniFile.IniFile();
-            foreach (string kv in new[] { "MEM_MIN=0", "MEM_MAX=100", "PLC_MIN=0", "PLC_MAX=1000" })
-                ini.Write("..\\INI\\", "IniDataSet.ini", "DW30", kv.Split('=')[0], kv.Split('=')[1]);
+            Scaling("DW30");
             Label lbl = new Label { Name = "lblLevel", Tag = "TAG@DW30;MAXMIN_SET@레벨@DW30", Text = "0" };
             Form f = Screen(lbl);
             ToutchTag tag = new ToutchTag(f);

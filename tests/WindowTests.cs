@@ -75,8 +75,7 @@ namespace Tests
             string root;
             Plc plc = CyraToTests.Plant(out root);
             PMSIniFile.IniFile ini = new PMSIniFile.IniFile();
-            foreach (string kv in new[] { "MEM_MIN=0", "MEM_MAX=100", "PLC_MIN=0", "PLC_MAX=1000" })
-                ini.Write("..\\INI\\", "IniDataSet.ini", "DW40", kv.Split('=')[0], kv.Split('=')[1]);
+            CyraToTests.Scaling("DW40");
             Label lbl = new Label { Name = "lblLevel", Tag = "TAG@DW40", Text = "0" };
             Form f = CyraToTests.Screen(lbl);
             ToutchTag tag = new ToutchTag(f);
