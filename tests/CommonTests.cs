@@ -88,6 +88,8 @@ namespace Tests
                 frmCurtureText frm = new frmCurtureText();
                 frm.Show();
                 DataGridView grid = (DataGridView)frm.Controls.Find("dgvCulture", true)[0];
+                Ui.PumpUntil(() => false, 300);
+                Assert.True(grid.Columns["Text"].ReadOnly);
                 grid.Rows[1].Cells["Culture_Text"].Value = "Stop";
                 Ui.Press(frm, "btnSave");
                 frm.Close();

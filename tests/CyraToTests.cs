@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using CyraTo;
 using GALDEVEL;
@@ -19,8 +20,13 @@ namespace Tests
         }
     }
 
-    public class CyraToTests
+    public class CyraToTests : IDisposable
     {
+        public void Dispose()
+        {
+            ENetTests.EndLinks();
+        }
+
         /// <summary>The PLC stand-in, an ENet on it and the HMI's shared objects, as frmHMI sets them.</summary>
         public static Plc Plant(out string root)
         {
@@ -114,7 +120,7 @@ namespace Tests
         {
             string root;
             Plc plc = Plant(out root);
-            Label lbl = new Label { Name = "lblTrip", Tag = "TRIP@DX10B@믹서 과부하", Text = "믹서" };
+            Label lbl = new Label { Name = "lblTrip", Tag = "TRIP@DX10B@믹서 과부하", Text = "믹서", BackColor = Color.Khaki, ForeColor = Color.Navy };
             System.Collections.Generic.List<string> trips = new System.Collections.Generic.List<string>();
             clsHMI.dgTripMess_1 h = m => trips.Add(m);
             clsHMI.TripMess_EVENT_1 += h;
@@ -127,6 +133,8 @@ namespace Tests
                 Assert.True(Ui.PumpUntil(() => trips.Contains("믹서 과부하")));
                 plc.D[10] = 0;
                 Assert.True(Ui.PumpUntil(() => trips.Count > 0 && trips[trips.Count - 1] == ""));
+                // Cleared, the label is back in its own colours.
+                Assert.True(Ui.PumpUntil(() => lbl.BackColor == Color.Khaki && lbl.ForeColor == Color.Navy), lbl.BackColor.ToString());
                 string log = File.ReadAllText(root + "LOG/APP/" + DateTime.Now.ToString("yyyyMMdd") + ".log");
                 Assert.Equal(1, log.Split(new[] { "이상발생" }, StringSplitOptions.None).Length - 1);
                 f.Close();
@@ -163,6 +171,9 @@ namespace Tests
             // As ToutchTag opens it for INPUT_TAG@DW20@0@100@0@1000.
             frmTenKey key = new frmTenKey("DW20", "0", "100", "0", "1000");
             key.Show();
+            // Every key is the control under its own middle.
+            foreach (Control b in key.Controls)
+                if (b is Button && b.Text != "") Assert.Same(b, key.GetChildAtPoint(new Point(b.Left + b.Width / 2, b.Top + b.Height / 2)));
             Ui.Set(key, "txtValue", "150");
             Ui.Later(() => clsHMI._clsDlgBox != null && Ui.Answer(clsHMI._clsDlgBox, "btnOk"));
             Ui.Press(key, "btnOK");
@@ -242,6 +253,251 @@ namespace Tests
             new ToutchTag(f2);
             Assert.Equal(51, again.Left);
             f2.Close(); plc.Stop();
+        }
+            /// <summary>Holds the left button down on the control for a second, with no release.</summary>
+        private static void Hold(Control c)
+        {
+            Raise(c, "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+            Ui.PumpUntil(() => false, 1200);
+        }
+
+        [Fact]
+        public void SafeSetWritesAfterTheHoldOnItsOwnBitAlone()
+        {
+            string root;
+            Plc plc = Plant(out root);
+            // No colour-watched control on the screen: the hold still writes.
+            Label safe = new Label { Name = "lblSafe", Tag = "TOUTCH@안전 운전@KX0013@SAFE_SET", Text = "운전" };
+            Form f = Screen(safe);
+            new ToutchTag(f);
+            Ui.PumpUntil(() => false, 500);
+            Hold(safe);
+            Assert.True(Ui.PumpUntil(() => plc.K[1] == 0x8), plc.K[1].ToString());
+            f.Close();
+
+            // A word address writes its bit B, as PUSH does.
+            plc.K[2] = 0x0011;
+            Label word = new Label { Name = "lblWord", Tag = "TOUTCH@안전 운전@KW002@SAFE_SET", Text = "운전" };
+            Form f2 = Screen(word);
+            new ToutchTag(f2);
+            Ui.PumpUntil(() => false, 500);
+            Hold(word);
+            Assert.True(Ui.PumpUntil(() => plc.K[2] == 0x0811), plc.K[2].ToString("X"));
+            f2.Close(); plc.Stop();
+        }
+
+        [Fact]
+        public void GroupToutchOnWordsChangesOnlyBitB()
+        {
+            string root;
+            Plc plc = Plant(out root);
+            plc.K[6] = 0x0011; plc.K[7] = 0x0902;
+            Label a = new Label { Name = "lblA", Tag = "GROUP_TOUTCH@A@KW006@TOGGLE@G2", Text = "A" };
+            Label b = new Label { Name = "lblB", Tag = "GROUP_TOUTCH@B@KW007@TOGGLE@G2", Text = "B", Location = new Point(0, 40) };
+            Form f = Screen(a, b);
+            new ToutchTag(f);
+            Ui.PumpUntil(() => false, 500);
+            Click(a);
+            Assert.True(Ui.PumpUntil(() => plc.K[6] == 0x0811 && plc.K[7] == 0x0102), plc.K[6].ToString("X") + " " + plc.K[7].ToString("X"));
+            // Another bit of the master's word is not the master's bit.
+            plc.K[6] = 0x0001;
+            Ui.PumpUntil(() => false, 800);
+            Assert.Equal(0x0102, plc.K[7]);
+            f.Close(); plc.Stop();
+        }
+
+        [Fact]
+        public void TagMoveCopiesBetweenDwMwMxOnly()
+        {
+            string root;
+            Plc plc = Plant(out root);
+            Label word = new Label { Name = "lblMove1", Tag = "TAG_MOVE@이동@DW20@DW21", Text = "1" };
+            Label bit = new Label { Name = "lblMove2", Tag = "TAG_MOVE@이동@MX0100@KX0070", Text = "2", Location = new Point(0, 40) };
+            Form f = Screen(word, bit);
+            new ToutchTag(f);
+            plc.D[20] = 5; plc.M[10] = 1;
+            Assert.True(Ui.PumpUntil(() => plc.D[21] == 5));
+            Ui.PumpUntil(() => false, 600);
+            Assert.Equal(0, plc.K[7]);
+            f.Close(); plc.Stop();
+        }
+
+        [Fact]
+        public void OnOffPopupShowsTheHeldKeyPressed()
+        {
+            string root;
+            Plc plc = Plant(out root);
+            plc.D[20] = 1 << 9;
+            Label motor = new Label { Name = "lblMotor", Tag = "CMD_WIN@모터@DW20", Text = "모터" };
+            Form f = Screen(motor);
+            new ToutchTag(f);
+            Ui.PumpUntil(() => false, 500);
+            Click(motor);
+            frmM_OnOff pop = null;
+            Assert.True(Ui.PumpUntil(() => (pop = Ui.Open<frmM_OnOff>()) != null));
+            PictureBox on = (PictureBox)pop.Controls.Find("picOn", true)[0], off = (PictureBox)pop.Controls.Find("picOff", true)[0];
+            MouseEventArgs m = new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0);
+            Raise(on, "MouseDown", m);
+            Assert.Equal(BorderStyle.Fixed3D, on.BorderStyle);
+            Raise(on, "MouseUp", m);
+            Raise(off, "MouseDown", m);
+            Assert.Equal(BorderStyle.None, on.BorderStyle);
+            Assert.Equal(BorderStyle.Fixed3D, off.BorderStyle);
+            Raise(off, "MouseUp", m);
+            Assert.Equal(BorderStyle.None, off.BorderStyle);
+            pop.Close(); f.Close(); plc.Stop();
+        }
+            [Fact]
+        public void AMeterSetRefusesANonNumberAndWritesNothing()
+        {
+            string root;
+            Plc plc = Plant(out root);
+            plc.D[31] = 5;
+            Label lbl = new Label { Name = "lblSet", Tag = "AMETER_SET@C1@DW30@DW31@DW32@#0", Text = "설정" };
+            Form f = Screen(lbl);
+            new ToutchTag(f);
+            Click(lbl);
+            frmAMeterSet frm = null;
+            Assert.True(Ui.PumpUntil(() => (frm = Ui.Open<frmAMeterSet>()) != null));
+            Ui.Set(frm, "txtSet0", "12x");
+            bool refused = false;
+            Ui.Later(() => clsHMI._clsDlgBox != null && (refused = Ui.Answer(clsHMI._clsDlgBox, "btnOk")));
+            Ui.Press(frm, "btnOK");
+            Assert.True(refused);
+            Ui.PumpUntil(() => false, 500);
+            Assert.Equal(5, plc.D[31]);
+            f.Close(); plc.Stop();
+        }
+
+        [Fact]
+        public void MaxMinOfAMeterWithoutPlcRangeShowsTheSameAfterARestart()
+        {
+            string root;
+            Plc plc = Plant(out root);
+            plc.D[30] = 77;
+            PMSCtrl.AMeter3 meter = new PMSCtrl.AMeter3 { Name = "aMeter1", Tag = "C1@DW30@DW31@DW32@#0", Size = new Size(70, 180) };
+            Label set = new Label { Name = "lblMaxMin", Tag = "MAXMIN_SET@C1@DW30", Text = "범위", Location = new Point(100, 0) };
+            Form f = Screen(meter, set);
+            ToutchTag tag = new ToutchTag(f);
+            clsHMI.dgResetTagAddr reset = tag.ResetTagAddr;
+            clsHMI.ResetTagAddr_EVENT += reset;
+            clsHMI._blnAMeterSet = true;
+            try
+            {
+                Assert.True(Ui.PumpUntil(() => meter._Gauge == 77));
+                Click(set);
+                frmMaxMin frm = null;
+                Assert.True(Ui.PumpUntil(() => (frm = Ui.Open<frmMaxMin>()) != null));
+                Ui.Set(frm, "txtSet0", "100");
+                Ui.Set(frm, "txtSet1", "0");
+                Ui.Press(frm, "btnOK");
+                Assert.True(Ui.PumpUntil(() => meter._Max == 100 && meter._Gauge == 77), meter._Max + " " + meter._Gauge);
+            }
+            finally
+            {
+                clsHMI._blnAMeterSet = false;
+                clsHMI.ResetTagAddr_EVENT -= reset;
+                f.Close();
+            }
+            // The restart: a new screen on the same INI files.
+            PMSCtrl.AMeter3 again = new PMSCtrl.AMeter3 { Name = "aMeter1", Tag = "C1@DW30@DW31@DW32@#0", Size = new Size(70, 180) };
+            Form f2 = Screen(again);
+            new ToutchTag(f2);
+            Assert.True(Ui.PumpUntil(() => again._Max == 100 && again._Gauge == 77), again._Max + " " + again._Gauge);
+            f2.Close(); plc.Stop();
+        }
+
+        /// <summary>
+        /// Opens the tag editor on the control as design mode does (modally), runs act on it, then
+        /// closes it with the button; message boxes it shows are answered and counted.
+        /// </summary>
+        private static int Edit(Control c, Action<frmSetText_2> act, string button)
+        {
+            clsHMI._ctrlSetTextCtrl = c;
+            frmSetText_2 edit = frmSetText_2.Instance();
+            Exception fault = null;
+            int boxes = 0;
+            bool done = false;
+            Ui.Later(() =>
+            {
+                foreach (Form b in new System.Collections.Generic.List<Form>(Application.OpenForms.Cast<Form>()))
+                    if (b.GetType().Name == "MessageBoxForm" && b.Visible) { b.Close(); boxes++; }
+                return done;
+            });
+            Ui.Later(() =>
+            {
+                if (!edit.Visible) return false;
+                try { act(edit); } catch (Exception x) { fault = x; }
+                if (edit.Visible) Ui.Press(edit, button);
+                return true;
+            });
+            edit.ShowDialog();
+            done = true;
+            if (fault != null) throw new Exception(fault.Message, fault);
+            return boxes;
+        }
+
+        [Fact]
+        public void TagEditorKeepsEachControlsOwnTicksAndSavesEveryPanel()
+        {
+            string root;
+            Plc plc = Plant(out root);
+            PMSIniFile.IniFile ini = new PMSIniFile.IniFile();
+            Label grp = new Label { Name = "lblGrp", Tag = "GROUP_TOUTCH@그룹 운전@KX0016@TOGGLE@G1", Text = "그룹" };
+            Label mix = new Label { Name = "lblMix", Tag = "CMD_WIN@MIXER@KX0030@DW202", Text = "믹서", Location = new Point(0, 40) };
+            Label tgl = new Label { Name = "lblTgl", Tag = "TOUTCH@토글@KX0011@TOGGLE", Text = "토글", Location = new Point(0, 80) };
+            Label col = new Label { Name = "lblCol", Tag = "COLOR@KX0002@1@9", Text = "색", Location = new Point(0, 120) };
+            Form f = Screen(grp, mix, tgl, col);
+            Assert.Equal(0, Edit(grp, e => Ui.Set(e, "txt12_02", "KX0017"), "btnOK"));
+            Assert.Equal(0, Edit(mix, e => Ui.Set(e, "txt13_01", "CMD_WIN@MIXER@KX0036@DW202"), "btnOK"));
+            string ticked = "";
+            Assert.Equal(0, Edit(tgl, e =>
+            {
+                for (int i = 1; i <= 13; i++)
+                    if (((CheckBox)e.Controls.Find("chk" + i.ToString("00"), true)[0]).Checked) ticked += i + " ";
+            }, "btnOK"));
+            Assert.Equal("2 ", ticked);
+            Assert.Equal(0, Edit(col, e =>
+            {
+                Ui.Later(() =>
+                {
+                    frmGetObjColor pick = Ui.Open<frmGetObjColor>();
+                    if (pick == null) return false;
+                    Raise(pick.Controls.Find("lblColor03", true)[0], "Click", EventArgs.Empty);
+                    Ui.Press(pick, "btnOK");
+                    return true;
+                });
+                Raise(e.Controls.Find("pic05_02", true)[0], "Click", EventArgs.Empty);
+            }, "btnOK"));
+            Assert.Equal("GROUP_TOUTCH@그룹 운전@KX0017@TOGGLE@G1;", ini.Read("..\\INI\\", "IniETC.ini", "frmTest-lblGrp", "Tag"));
+            Assert.Equal("CMD_WIN@MIXER@KX0036@DW202;", ini.Read("..\\INI\\", "IniETC.ini", "frmTest-lblMix", "Tag"));
+            Assert.Equal("", ini.Read("..\\INI\\", "IniETC.ini", "frmTest-lblTgl", "Tag"));
+            Assert.Equal("COLOR@KX0002@3@9@-1@-1;", ini.Read("..\\INI\\", "IniETC.ini", "frmTest-lblCol", "Tag"));
+            f.Close(); plc.Stop();
+        }
+
+        [Fact]
+        public void TagEditorStaysOpenOnABadAddressAndEnterInDamperField8GoesOn()
+        {
+            string root;
+            Plc plc = Plant(out root);
+            Label tgl = new Label { Name = "lblTgl", Tag = "TOUTCH@토글@KX0011@TOGGLE", Text = "토글" };
+            Label damper = new Label { Name = "lblDamper", Tag = "CMD_WIN@DAMPER2@KX0031@KX0032@KX0033@KX0038@KX0039", Text = "댐퍼", Location = new Point(0, 40) };
+            Form f = Screen(tgl, damper);
+            bool open = false;
+            string entry = "";
+            Assert.Equal(1, Edit(tgl, e =>
+            {
+                Ui.Set(e, "txt02_02", "AB");
+                Ui.Press(e, "btnOK");
+                open = e.Visible;
+                entry = e.Controls.Find("txt02_02", true)[0].Text;
+            }, "btnCancel"));
+            Assert.True(open);
+            Assert.Equal("AB", entry);
+            Assert.Equal("TOUTCH@토글@KX0011@TOGGLE", tgl.Tag);
+            Assert.Equal(0, Edit(damper, e => Raise(e.Controls.Find("txt08_08", true)[0], "KeyDown", new KeyEventArgs(Keys.Enter)), "btnCancel"));
+            f.Close(); plc.Stop();
         }
     }
 }

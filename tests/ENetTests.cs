@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 using GALDEVEL;
 using PMSIniFile;
 using PlcServer;
@@ -6,8 +8,30 @@ using Xunit;
 
 namespace Tests
 {
-    public class ENetTests
+    public class ENetTests : IDisposable
     {
+        /// <summary>
+        /// The links the tests started. Each test class ends them after every test: under Mono a
+        /// link thread still running when the runner exits can keep the process from ending.
+        /// </summary>
+        internal static readonly List<ENet> Started = new List<ENet>();
+
+        internal static void EndLinks()
+        {
+            foreach (ENet net in Started)
+            {
+                typeof(ENet).GetField("_RunCommand", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(net, false);
+                System.Threading.Thread t = (System.Threading.Thread)typeof(ENet).GetField("_THReadNet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(net);
+                if (t != null) Ui.PumpUntil(() => !t.IsAlive, 5000);
+            }
+            Started.Clear();
+        }
+
+        public void Dispose()
+        {
+            EndLinks();
+        }
+
         /// <summary>A PLC stand-in on a free loopback port and an ENet whose INI points at it, with the given blocks.</summary>
         public static ENet Link(Plc plc, params string[] blocks)
         {
@@ -23,7 +47,9 @@ namespace Tests
                 ini.Write(root + "INI/", "IniEnet.ini", i.ToString(), "READ_WORD", b[2]);
                 ini.Write(root + "INI/", "IniEnet.ini", i.ToString(), "READ_TIME", "1");
             }
-            return new ENet("ENet", root + "LOG/ENET/", root + "INI/", "IniEnet.ini");
+            ENet net = new ENet("ENet", root + "LOG/ENET/", root + "INI/", "IniEnet.ini");
+            Started.Add(net);
+            return net;
         }
 
         public static Plc StartPlc()

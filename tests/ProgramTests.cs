@@ -11,8 +11,13 @@ using Xunit;
 
 namespace Tests
 {
-    public class ProgramTests
+    public class ProgramTests : IDisposable
     {
+        public void Dispose()
+        {
+            ENetTests.EndLinks();
+        }
+
         private static readonly Type Program = typeof(frmHMI).Assembly.GetType("HMI.Program");
 
         /// <summary>
@@ -41,6 +46,7 @@ namespace Tests
                 return true;
             });
             Program.GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            ENetTests.Started.Add((GALDEVEL.ENet)Program.GetField("_ENet").GetValue(null));
             // Main's static handlers stay subscribed; with no form they pass events on.
             Program.GetField("_FRM").SetValue(null, null);
             plc.Stop();
@@ -73,7 +79,7 @@ namespace Tests
         }
 
         /// <summary>Presses the button of the next message box the program shows.</summary>
-        private static void AnswerMessageBox()
+        internal static void AnswerMessageBox()
         {
             Ui.Later(() =>
             {
@@ -101,13 +107,44 @@ namespace Tests
                 int[] lit = { Color.Blue.ToArgb(), Color.Red.ToArgb(), Color.Yellow.ToArgb() };
                 Assert.True(Ui.PumpUntil(() => Array.IndexOf(lit, ScreenPixel(bar, x, 7).ToArgb()) >= 0), ScreenPixel(bar, x, 7).ToString());
 
+                // The Cnet lamp is drawn right of the Enet lamp, in its own panel.
+                Assert.True((int)Program.GetField("_iCNETICON_POS").GetValue(null) > x);
+
+                // A resource picture is drawn: the pump's normal fill.
+                PictureBox pump = (PictureBox)Tagged(frm, "IMG_VISIBLE@DX0106@Pump1_L");
+                Color normal = ((Bitmap)pump.Image).GetPixel(1, 1);
+                Assert.True(Ui.PumpUntil(() => ScreenPixel(pump, 16, 16) == normal), ScreenPixel(pump, 16, 16).ToString());
+
+                // A trip that clears and returns within a second is a second occurrence.
                 plc.D[10] |= 1 << 3;
-                Ui.PumpUntil(() => false, 2000);
+                Ui.PumpUntil(() => false, 1000);
+                plc.D[10] = 0;
+                Ui.PumpUntil(() => false, 500);
+                plc.D[10] |= 1 << 3;
+                Ui.PumpUntil(() => false, 1000);
                 DataTable trips = new DataTable();
                 new TblTrip().LoadTbl(clsCommon._SQL, DateTime.Today.ToString("yyyy-MM-dd"), "", ref trips);
-                Assert.Single(trips.Rows);
-                Assert.Equal("믹서 과부하", trips.Rows[0]["sT_MEMO"]);
-                Assert.Equal("frmHMI", trips.Rows[0]["sT_SHOW"]);
+                Assert.Equal(2, trips.Rows.Count);
+                Assert.Equal("믹서 과부하", trips.Rows[1]["sT_MEMO"]);
+                Assert.Equal("frmHMI", trips.Rows[1]["sT_SHOW"]);
+            });
+        }
+
+        [Fact]
+        public void DemoTagsFormatMoveTrendAndOpenTheGatePopups()
+        {
+            RunProgram((frm, plc, root) =>
+            {
+                Assert.Equal(Color.SteelBlue, frm.BackColor);
+                plc.D[1] = 1234; plc.D[7] = 50; plc.D[14] = 33;
+                Control moving = Tagged(frm, "MOVE_ACTION@DW7@20@620@520@620@100");
+                Assert.True(Ui.PumpUntil(() => Tagged(frm, "TAG@DW1@0.0").Text == "1234.0" && moving.Left == 270 && Tagged(frm, "TAG@DW14;TREND@DW14@온도").Text == "33"), moving.Left.ToString());
+                CyraToTests.Click(Tagged(frm, "CMD_WIN@TURNGATE@턴게이트 3@KX0080@KX0081@DX0170@KX0082@KX0083@DX0171@KX0084@KX0085@DX0172"));
+                Assert.True(Ui.PumpUntil(() => Ui.Open<CyraTo.frmTurnGate3>() != null));
+                Ui.Open<CyraTo.frmTurnGate3>().Close();
+                CyraToTests.Click(Tagged(frm, "CMD_WIN@TURNGATE@턴게이트 4@KX0090@KX0091@DX0180@KX0092@KX0093@DX0181@KX0094@KX0095@DX0182@KX0096@KX0097@DX0183"));
+                Assert.True(Ui.PumpUntil(() => Ui.Open<CyraTo.frmTurnGate4>() != null));
+                Ui.Open<CyraTo.frmTurnGate4>().Close();
             });
         }
 

@@ -11,8 +11,13 @@ using Xunit;
 
 namespace Tests
 {
-    public class WindowTests
+    public class WindowTests : IDisposable
     {
+        public void Dispose()
+        {
+            ENetTests.EndLinks();
+        }
+
         [Fact]
         public void IOMonitorShowsAnInputBitOn()
         {
@@ -89,7 +94,15 @@ namespace Tests
                 frm.Show();
                 DataGridView grid = (DataGridView)frm.Controls.Find("dgvDataSet", true)[0];
                 Assert.Equal("DW40", grid.Rows[0].Cells[0].Value);
+                // A value that is not a number is refused and nothing is written.
                 grid.Rows[0].Cells["MEM_MAX"].Value = "1000";
+                grid.Rows[0].Cells["PLC_MAX"].Value = "2k";
+                bool refused = false;
+                Ui.Later(() => clsHMI._clsDlgBox != null && (refused = Ui.Answer(clsHMI._clsDlgBox, "btnOk")));
+                Ui.Press(frm, "btnSave");
+                Assert.True(refused);
+                Assert.Equal("100", ini.Read("..\\INI\\", "IniDataSet.ini", "DW40", "MEM_MAX"));
+                grid.Rows[0].Cells["PLC_MAX"].Value = "1000";
                 Ui.Press(frm, "btnSave");
                 frm.Close();
                 Assert.Equal("1000", ini.Read("..\\INI\\", "IniDataSet.ini", "DW40", "MEM_MAX"));

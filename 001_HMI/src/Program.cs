@@ -135,12 +135,6 @@ namespace HMI
         public static GALDEVEL.CNet _CNet;
 
         /// <summary>
-        /// Trip 메세지별 마지막 수신 시각 (발생 1회 기록용)
-        /// </summary>
-        private static System.Collections.Generic.Dictionary<string, DateTime> _dtTripSeen = new System.Collections.Generic.Dictionary<string, DateTime>();
-        private const int _iTripGapSec = 3;
-
-        /// <summary>
         /// 외부 PLC이용 Event - IniApp.ini 파일내에 EXTERNAL_PLC이용 TRUE
         /// </summary>
         public static bool _bExternalPLC = false;
@@ -344,15 +338,12 @@ namespace HMI
 
         #region TripMessage
         /// <summary>
-        /// TripMess_EVENT comes on every poll while a trip stands; a message not seen for
-        /// _iTripGapSec seconds starts a new occurrence, which is recorded once in TBL_TRIP.
+        /// TripMess_EVENT comes once when a trip sets (its rising edge); each occurrence is
+        /// recorded in TBL_TRIP.
         /// </summary>
         public static void TripMessage(string sMess)
         {
-            DateTime dtLast;
-            bool bNew = !_dtTripSeen.TryGetValue(sMess, out dtLast) || dtLast.AddSeconds(_iTripGapSec) < DateTime.Now;
-            _dtTripSeen[sMess] = DateTime.Now;
-            if (!bNew || _SQL == null)
+            if (_SQL == null)
             {
                 return;
             }

@@ -109,6 +109,8 @@ namespace HMI
             this.label343 = new System.Windows.Forms.Label();
             this.label356 = new System.Windows.Forms.Label();
             this.label66 = new System.Windows.Forms.Label();
+            this.label316 = new System.Windows.Forms.Label();
+            this.label319 = new System.Windows.Forms.Label();
             this.SuspendLayout();
             this.Company.Name = "Company";
             this.Company.Width = 160;
@@ -309,7 +311,7 @@ namespace HMI
             this.label58.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.label58.Name = "label58";
             this.label59.Location = new System.Drawing.Point(198, 300);
-            this.label59.Tag = "TAG@DW1@DW1";
+            this.label59.Tag = "TAG@DW1@0.0";
             this.label59.Size = new System.Drawing.Size(170, 30);
             this.label59.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label59.Text = "0";
@@ -350,8 +352,8 @@ namespace HMI
             this.label117.Text = "0";
             this.label117.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.label117.Name = "label117";
-            this.label121.Location = new System.Drawing.Point(20, 340);
-            this.label121.Tag = "MOVE_ACTION@DW7@0@100@0@100@0";
+            this.label121.Location = new System.Drawing.Point(20, 620);
+            this.label121.Tag = "MOVE_ACTION@DW7@20@620@520@620@100";
             this.label121.Size = new System.Drawing.Size(170, 30);
             this.label121.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label121.Text = "MOVE";
@@ -372,19 +374,19 @@ namespace HMI
             this.label195.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.label195.Name = "label195";
             this.label196.Location = new System.Drawing.Point(554, 340);
-            this.label196.Tag = "TREND@DW14@온도";
+            this.label196.Tag = "TAG@DW14;TREND@DW14@온도";
             this.label196.Size = new System.Drawing.Size(170, 30);
             this.label196.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.label196.Text = "TREND";
+            this.label196.Text = "0";
             this.label196.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.label196.Name = "label196";
             this.label197.Location = new System.Drawing.Point(700, 100);
-            this.label197.Tag = "VSIZE@DW10@0@100@0@100";
+            this.label197.Tag = "VSIZE@DW15@0@100@0@100";
             this.label197.Size = new System.Drawing.Size(30, 120);
             this.label197.BackColor = System.Drawing.Color.DodgerBlue;
             this.label197.Name = "label197";
             this.label198.Location = new System.Drawing.Point(750, 100);
-            this.label198.Tag = "HSIZE@DW11@0@100@0@100";
+            this.label198.Tag = "HSIZE@DW16@0@100@0@100";
             this.label198.Size = new System.Drawing.Size(200, 24);
             this.label198.BackColor = System.Drawing.Color.DodgerBlue;
             this.label198.Name = "label198";
@@ -545,7 +547,7 @@ namespace HMI
             this.label309.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.label309.Name = "label309";
             this.label312.Location = new System.Drawing.Point(198, 500);
-            this.label312.Tag = "CMD_WIN@DAMPER2@KX0031@KX0032@KX0033@DX0110@DX0111";
+            this.label312.Tag = "CMD_WIN@DAMPER2@KX0031@KX0032@KX0033@KX0038@KX0039";
             this.label312.Size = new System.Drawing.Size(170, 30);
             this.label312.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label312.Text = "댐퍼";
@@ -600,11 +602,25 @@ namespace HMI
             this.label66.Text = "MAXMIN_SET";
             this.label66.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.label66.Name = "label66";
+            this.label316.Location = new System.Drawing.Point(376, 540);
+            this.label316.Tag = "CMD_WIN@TURNGATE@턴게이트 3@KX0080@KX0081@DX0170@KX0082@KX0083@DX0171@KX0084@KX0085@DX0172";
+            this.label316.Size = new System.Drawing.Size(170, 30);
+            this.label316.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.label316.Text = "턴게이트 3";
+            this.label316.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.label316.Name = "label316";
+            this.label319.Location = new System.Drawing.Point(554, 540);
+            this.label319.Tag = "CMD_WIN@TURNGATE@턴게이트 4@KX0090@KX0091@DX0180@KX0092@KX0093@DX0181@KX0094@KX0095@DX0182@KX0096@KX0097@DX0183";
+            this.label319.Size = new System.Drawing.Size(170, 30);
+            this.label319.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.label319.Text = "턴게이트 4";
+            this.label319.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.label319.Name = "label319";
             // 
             // frmHMI
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.BackColor = System.Drawing.Color.SteelBlue;
             this.ClientSize = new System.Drawing.Size(1280, 1000);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Controls.Add(this.statusBar1);
@@ -680,6 +696,8 @@ namespace HMI
             this.Controls.Add(this.label343);
             this.Controls.Add(this.label356);
             this.Controls.Add(this.label66);
+            this.Controls.Add(this.label316);
+            this.Controls.Add(this.label319);
             this.Location = new System.Drawing.Point(0, 0);
             this.Name = "frmHMI";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;

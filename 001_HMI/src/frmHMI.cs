@@ -600,7 +600,7 @@ namespace HMI
             // redrawn when the bar repaints.
             Program._STSBAR = statusBar1.CreateGraphics();
             Program._iENETICON_POS = w;
-            Program._iCNETICON_POS = statusBar1.Panels[8].Width;
+            Program._iCNETICON_POS = w + statusBar1.Panels[8].Width;
 
 
             CyraTo.MonitorTag.InitColor();

@@ -27,8 +27,9 @@ namespace PMSCommon
 
             mdtCulture = CurtureXml._DS.Tables[CurtureXml.GetCurture()].Copy();
             mdtCulture.AcceptChanges();
+            // Read-only in the table: Mono builds the grid's columns again when the form shows.
+            mdtCulture.Columns["Text"].ReadOnly = true;
             dgvCulture.DataSource = mdtCulture;
-            dgvCulture.Columns["Text"].ReadOnly = true;
         }
 
         private void btnSave_Click(object sender, EventArgs e)

@@ -50,6 +50,21 @@ namespace PMSCommon
         {
             PMSIniFile.IniFile ini = new PMSIniFile.IniFile();
             dgvDataSet.EndEdit();
+            int iValue;
+            // Every column but the address is a number; one that is not is refused before anything is written.
+            foreach (DataGridViewRow row in dgvDataSet.Rows)
+            {
+                if (row.IsNewRow || row.Cells[0].Value == null || row.Cells[0].Value.ToString().Trim() == "") continue;
+                for (int k = 0; k < _sKeys.Length; k++)
+                {
+                    string sValue = Convert.ToString(row.Cells[k + 1].Value).Trim();
+                    if (sValue != "" && !int.TryParse(sValue, out iValue))
+                    {
+                        clsHMI.SkinDialog("입력값을 확인 하십시요. " + row.Cells[0].Value + " " + _sKeys[k], "입력 오류");
+                        return;
+                    }
+                }
+            }
             foreach (DataGridViewRow row in dgvDataSet.Rows)
             {
                 if (row.IsNewRow || row.Cells[0].Value == null || row.Cells[0].Value.ToString().Trim() == "") continue;

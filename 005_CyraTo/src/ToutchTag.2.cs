@@ -309,7 +309,10 @@ namespace CyraTo
                                 case "ETC_CTRL":
                                     if (sCmds.Split('@')[0].Trim().ToUpper() == "GROUP_TOUTCH")
                                     {
-                                        SetGroupTag(ctrl, sCmds.Split('@')[4], sCmds.Split('@')[2], bExternalPlc);
+                                        // A word address is its bit B, as the click writes it.
+                                        sTemp1 = sCmds.Split('@')[2];
+                                        if (sTemp1.Substring(1, 1) == "W") sTemp1 = sTemp1.Substring(0, 1) + "X" + sTemp1.Substring(2) + "B";
+                                        SetGroupTag(ctrl, sCmds.Split('@')[4], sTemp1, bExternalPlc);
                                     }
 
                                     if (sCmds.Split('@')[0].Trim().ToUpper() == "TOUTCH" && sCmds.Split('@')[3].Trim().ToUpper().IndexOf("SAFE_") >= 0)
@@ -457,6 +460,8 @@ namespace CyraTo
             mMonCtrl.CTRL = ctrl;
             mMonCtrl.EXTERNAL_PLC = bExternalPlc;
             mMonCtrl.VISIBLE_STS = ctrl.Visible;
+            mMonCtrl.OFF_BACK_COLOR_1 = ctrl.BackColor;
+            mMonCtrl.OFF_FORE_COLOR_1 = ctrl.ForeColor;
 
             if (sTag.Split('@')[0].Trim().ToUpper() == "WARNING")
             {

@@ -394,9 +394,10 @@ namespace CyraTo
                     // press, even if a write throws.
                     mbSafeTimeChk = false;
                     msSafeCtrlTag = "";
-                    // Safe addresses use field 2 trimmed as-is, without the "prefix/address" or
-                    // word-to-bit handling of PUSH.
+                    // A word address becomes its bit B, as for PUSH ("KW002" gives "KX002B").
                     strAddress = strTempTag[2].Trim();
+                    if (strAddress.Substring(1, 1) == "W")
+                        strAddress = strAddress.Substring(0, 1) + "X" + strAddress.Substring(2) + "B";
 
                     switch (strTempTag[3].Trim().ToUpper())
                     {
@@ -665,6 +666,9 @@ namespace CyraTo
 
             string strName = "";
 
+            // Once per update, so a pending SAFE action runs even with no colour entries.
+            if (clsHMI._clsENet != null) SafeToutchTagAction();
+
             foreach (clsMonCtrl _monCtrl in ALIST_COLOR)
             {
                 try
@@ -682,11 +686,6 @@ namespace CyraTo
                         }
                         else
                         {
-                            // Called per control, so a pending SAFE action is checked many times
-                            // per update; it still fires once because it clears its own state.
-                            // Nothing runs while the list is empty or ENet is null.
-                            SafeToutchTagAction();
-
                             if (_monCtrl.TRIP_ADDR != "")
                             {
                                 if (clsHMI.BitRead(_monCtrl.TRIP_ADDR, _monCtrl.EXTERNAL_PLC))

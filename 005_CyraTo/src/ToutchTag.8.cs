@@ -414,10 +414,9 @@ namespace CyraTo
                         // Tags with no MOVE_ADDR are left alone on every pass after the first.
                         if (clsTag.MOVE_ADDR != "")
                         {
-                            // The second clause tests PLC_ADDR for "MX", not MOVE_ADDR. So when
-                            // the source is MX, a target of any prefix gets through this check.
+                            // Both the source and the target must be a DW, MW or MX address.
                             if ((clsTag.PLC_ADDR.Substring(0, 2).ToUpper() != "DW" && clsTag.PLC_ADDR.Substring(0, 2).ToUpper() != "MW" && clsTag.PLC_ADDR.Substring(0, 2).ToUpper() != "MX") ||
-                                (clsTag.MOVE_ADDR.Substring(0, 2).ToUpper() != "DW" && clsTag.MOVE_ADDR.Substring(0, 2).ToUpper() != "MW" && clsTag.PLC_ADDR.Substring(0, 2).ToUpper() != "MX"))
+                                (clsTag.MOVE_ADDR.Substring(0, 2).ToUpper() != "DW" && clsTag.MOVE_ADDR.Substring(0, 2).ToUpper() != "MW" && clsTag.MOVE_ADDR.Substring(0, 2).ToUpper() != "MX"))
                                 continue;
 
                             // The second letter (W for word, X for bit) must match on both
@@ -921,6 +920,7 @@ namespace CyraTo
                                 clsTag.TRIP_STATUS = true;
                                 clsHMI._clsLogMess.Mess(0, clsTag.TRIP_NAME + " 이상발생",
                                     clsTag.PLC_ADDR, PMSLogMessage.LogMessage.ActType.ACTION, false);
+                                clsHMI.TripMessage(clsTag.TRIP_NAME);
                             }
                             if (clsTag.CTRL.GetType() == typeof(Label))
                             {
@@ -964,9 +964,6 @@ namespace CyraTo
                             }
                             mbTrip = true;
                             msTrip = clsTag.TRIP_NAME;
-                            // TripMessage is called on every poll while the bit stays on, not only
-                            // on the edge.
-                            clsHMI.TripMessage(clsTag.TRIP_NAME);
                             mbError = true;
                             msTripError = msTrip;
                         }

@@ -37,15 +37,13 @@ namespace CyraTo
                         if (bStatus)
                         {
                             // TRIP_STATUS keeps edge state, so the occurrence and clear events are
-                            // each logged once per transition. The trip message below is sent on
-                            // every scan while the bit stays on.
+                            // each logged and the trip message sent once per transition.
                             if (clsMon.TRIP_STATUS == false)
                             {
                                 clsMon.TRIP_STATUS = true;
                                 clsHMI._clsLogMess.Mess(0, clsMon.TRIP_NAME + " 이상발생", clsMon.PLC_ADDR, PMSLogMessage.LogMessage.ActType.Event, false);
+                                clsHMI.TripMessage(clsMon.TRIP_NAME + " EOCR");
                             }
-
-                            clsHMI.TripMessage(clsMon.TRIP_NAME + " EOCR");
                         }
                         else
                         {

@@ -90,6 +90,16 @@ namespace CyraTo
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            int iValue;
+            for (int i = 0; i < 2; i++)
+            {
+                // A value that is not a number is refused before anything is written.
+                if (txtSet[i].Enabled && txtSet[i].Text.Trim() != "" && !int.TryParse(txtSet[i].Text, out iValue))
+                {
+                    clsHMI.SkinDialog("입력값을 확인 하십시요. " + lblCap[i].Text, "입력 오류");
+                    return;
+                }
+            }
             for (int i = 0; i < 2; i++)
             {
                 if (txtSet[i].Enabled && txtSet[i].Text != ReadValue(i))
@@ -250,8 +260,18 @@ namespace CyraTo
             clsHMI._clsLogMess.Mess(clsHMI._sAMeterTitle + " " + _sKeys[i] + "(" + sValue + ")", false);
         }
 
+        /// <summary>
+        /// With no PLC range the start falls back to 0..4096 for both ranges, which the reload
+        /// does not; the PLC range is set to the display range so both show the same.
+        /// </summary>
         protected override void Saved()
         {
+            PMSIniFile.IniFile ini = new PMSIniFile.IniFile();
+            if (clsHMI.ToInt(ini.Read("..\\INI\\", clsHMI._sDataSetIniFile, clsHMI._sAMeterActAddr, "PLC_MAX")) == 0)
+            {
+                ini.Write("..\\INI\\", clsHMI._sDataSetIniFile, clsHMI._sAMeterActAddr, "PLC_MIN", ini.Read("..\\INI\\", clsHMI._sDataSetIniFile, clsHMI._sAMeterActAddr, "MEM_MIN"));
+                ini.Write("..\\INI\\", clsHMI._sDataSetIniFile, clsHMI._sAMeterActAddr, "PLC_MAX", ini.Read("..\\INI\\", clsHMI._sDataSetIniFile, clsHMI._sAMeterActAddr, "MEM_MAX"));
+            }
             clsHMI.ResetTagAddr();
         }
 

@@ -80,7 +80,7 @@ namespace CyraTo
                 lbl.Location = new Point(20 + (i % 8) * 28, 51 + (i / 8) * 28);
                 lbl.Name = "lblColor" + i.ToString("00");
                 lbl.Size = new Size(26, 26);
-                lbl.Tag = i;
+                lbl.Tag = i.ToString();
                 lbl.Click += new EventHandler(this.Color_Click);
                 this.Controls.Add(lbl);
             }

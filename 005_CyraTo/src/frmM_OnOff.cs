@@ -67,7 +67,7 @@ namespace CyraTo
 
 		private void picOn_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			this.PictureBox_MouseUp(this.picOn, null);
+			this.PictureBox_MouseDown(this.picOn, null);
 			if(clsHMI._bMOnOffPush) 
 			{
 				if(clsHMI._sMOnOffOnAddr == null || clsHMI._sMOnOffOnAddr =="")return;
@@ -133,7 +133,7 @@ namespace CyraTo
 
 		private void picOff_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			this.PictureBox_MouseUp(this.picOn, null);
+			this.PictureBox_MouseDown(this.picOff, null);
 			if(clsHMI._bMOnOffPush) 
 			{
 				if(clsHMI._sMOnOffOffAddr == null || clsHMI._sMOnOffOffAddr =="")return;
@@ -150,7 +150,7 @@ namespace CyraTo
 
 		private void picOff_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			this.PictureBox_MouseUp(this.picOn, null);
+			this.PictureBox_MouseUp(this.picOff, null);
 			if(clsHMI._bMOnOffPush) 
 			{
 				if(clsHMI._sMOnOffOffAddr == null || clsHMI._sMOnOffOffAddr =="")return;

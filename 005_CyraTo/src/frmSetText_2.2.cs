@@ -771,7 +771,7 @@ namespace CyraTo
                         else
                         {
                             ctrlTemp = tabPage08.Controls.Find("txt08_" + (nIdx + 1).ToString("0#"), false);
-                            if (ctrlTemp != null) txtTemp = (TextBox)ctrlTemp[0];
+                            if (ctrlTemp.Length > 0) txtTemp = (TextBox)ctrlTemp[0];
                         }
                     }
                     break;

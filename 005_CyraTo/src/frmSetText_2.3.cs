@@ -644,6 +644,7 @@ namespace CyraTo
             // string. The first step that fails stops the save, after it has shown its own
             // message.
             string sRtn = "";
+            mbTextChk = false;
 
             //
             //  명령창
@@ -729,6 +730,16 @@ namespace CyraTo
             //  외부기능 설정
             //
             if (GetExternal(ref sRtn) == false)
+            {
+                return;
+            }
+
+            if (GetGroup_Toutch(ref sRtn) == false)
+            {
+                return;
+            }
+
+            if (GetETC(ref sRtn) == false)
             {
                 return;
             }

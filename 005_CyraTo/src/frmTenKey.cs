@@ -133,17 +133,17 @@ namespace CyraTo
                 btn.Click += new EventHandler(this.Key_Click);
                 this.Controls.Add(btn);
             }
-            this.btnOK.Location = new Point(83, 238);
+            this.btnOK.Location = new Point(83, 272);
             this.btnOK.Size = new Size(54, 30);
             this.btnOK.Name = "btnOK";
             this.btnOK.Text = "확인";
             this.btnOK.Click += new EventHandler(this.btnOK_Click);
-            this.btnCancel.Location = new Point(141, 238);
+            this.btnCancel.Location = new Point(141, 272);
             this.btnCancel.Size = new Size(54, 30);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Text = "취소";
             this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
-            this.ClientSize = new Size(220, 300);
+            this.ClientSize = new Size(220, 330);
             this.Controls.Add(this.lblRange);
             this.Controls.Add(this.txtValue);
             this.Controls.Add(this.btnOK);
