@@ -51,7 +51,8 @@ namespace PMSCommon
             PMSIniFile.IniFile ini = new PMSIniFile.IniFile();
             dgvDataSet.EndEdit();
             int iValue;
-            // Every column but the address is a number; one that is not is refused before anything is written.
+            // Every column but the address is a number; one that is not is refused before anything
+            // is written.
             foreach (DataGridViewRow row in dgvDataSet.Rows)
             {
                 if (row.IsNewRow || row.Cells[0].Value == null || row.Cells[0].Value.ToString().Trim() == "") continue;
