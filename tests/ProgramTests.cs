@@ -79,7 +79,7 @@ namespace Tests
         }
 
         /// <summary>Presses the button of the next message box the program shows.</summary>
-        internal static void AnswerMessageBox()
+        private static void AnswerMessageBox()
         {
             Ui.Later(() =>
             {
