@@ -475,7 +475,7 @@ namespace HMI
             this.label282.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.label282.Name = "label282";
             this.label295.Location = new System.Drawing.Point(732, 420);
-            this.label295.Tag = "COLOR@DX0102@1@9";
+            this.label295.Tag = "COLOR@KX0021@1@9";
             this.label295.Size = new System.Drawing.Size(170, 30);
             this.label295.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label295.Text = "COLOR";
