@@ -394,11 +394,12 @@ namespace HMI
                     for (int i = 0; i < str.Length; i++)
                     {
                         di = new FileInfo(str[i]);
-                        // The part of the file name before the first dot must be an all-digit
-                        // yyyyMMdd date, because it is compared as a number against the cutoff.
+                        // The part of the file name before the first dot is read as an all-digit
+                        // yyyyMMdd date and compared as a number against the cutoff; other names are kept.
                         // With a cutoff of 20120204, a file 20120204.log is deleted (the
                         // comparison is <=), and 20120205.log is kept.
-                        if (Convert.ToInt64(di.Name.Split('.')[0]) <= Convert.ToInt64(sMajorLTime))
+                        long lFileTime;
+                        if (long.TryParse(di.Name.Split('.')[0], out lFileTime) && lFileTime <= Convert.ToInt64(sMajorLTime))
                         {
                             di.Delete();
                         }
@@ -422,11 +423,12 @@ namespace HMI
                     {
                         di = new FileInfo(str[i]);
                         // A file whose name starts with "Status" is never deleted and is never
-                        // parsed as a date. Every other file in this folder must carry a numeric
-                        // date name.
+                        // parsed as a date. Every other file in this folder is deleted only when it
+                        // carries a numeric date name.
                         if (di.Name.Split('.')[0] != "Status")
                         {
-                            if (Convert.ToInt64(di.Name.Split('.')[0]) <= Convert.ToInt64(sMajorETime))
+                            long lFileTime;
+                            if (long.TryParse(di.Name.Split('.')[0], out lFileTime) && lFileTime <= Convert.ToInt64(sMajorETime))
                             {
                                 di.Delete();
                             }
@@ -449,7 +451,8 @@ namespace HMI
                     for (int i = 0; i < str.Length; i++)
                     {
                         di = new FileInfo(str[i]);
-                        if (Convert.ToInt64(di.Name.Split('.')[0]) <= Convert.ToInt64(sMajorCTime))
+                        long lFileTime;
+                        if (long.TryParse(di.Name.Split('.')[0], out lFileTime) && lFileTime <= Convert.ToInt64(sMajorCTime))
                         {
                             di.Delete();
                         }
@@ -471,7 +474,8 @@ namespace HMI
                     for (int i = 0; i < str.Length; i++)
                     {
                         di = new FileInfo(str[i]);
-                        if (Convert.ToInt64(di.Name.Split('.')[0]) <= Convert.ToInt64(sMajorCTime))
+                        long lFileTime;
+                        if (long.TryParse(di.Name.Split('.')[0], out lFileTime) && lFileTime <= Convert.ToInt64(sMajorCTime))
                         {
                             di.Delete();
                         }
@@ -498,7 +502,8 @@ namespace HMI
                         // names are read as yyyyMMdd numbers.
                         if (di.Name.Split('.')[0] != "Status")
                         {
-                            if (Convert.ToInt64(di.Name.Split('.')[0]) <= Convert.ToInt64(sMajorETime))
+                            long lFileTime;
+                            if (long.TryParse(di.Name.Split('.')[0], out lFileTime) && lFileTime <= Convert.ToInt64(sMajorETime))
                             {
                                 di.Delete();
                             }
