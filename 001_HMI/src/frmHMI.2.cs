@@ -20,8 +20,8 @@ namespace HMI
         //*********************************************************************
         private void cmenuStripItem_Click(object sender, EventArgs e)
         {
-            // Every exception raised by a menu action is swallowed here, so a failed dialog or PLC
-            // call leaves the screen running with no message.
+            // Every exception raised by a menu action is caught here and reported in a message
+            // box, so a failed dialog or PLC call leaves the screen running.
             try
             {
                 Form frmWork = null;
@@ -155,8 +155,12 @@ namespace HMI
                 }
 
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                Program._LOG_MESS.ProgressEnd();
+                Cursor.Current = Cursors.Default;
+                MessageBox.Show(ex.Message, "HMI", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
 
@@ -217,7 +221,16 @@ namespace HMI
                     {
                         mbReadPlcChk = false;
 
-                        ReadPlcData();
+                        try
+                        {
+                            ReadPlcData();
+                        }
+                        catch (Exception ex)
+                        {
+                            Program._LOG_MESS.ProgressEnd();
+                            Cursor.Current = Cursors.Default;
+                            MessageBox.Show(ex.Message, "HMI", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
                     }
                     else
                     {
@@ -349,7 +362,7 @@ namespace HMI
 
             // Rows are looked up from DW5200 in steps of 100. Any row key missing from the file
             // reads as empty and is skipped.
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < 5; i++)
             {
                 sAddr = string.Format("DW{0}", 5200 + i * 100);
                 sData = ini.Read("..\\INI\\", "PlcData.plc", "PLC DATA", sAddr);
