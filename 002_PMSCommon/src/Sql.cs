@@ -99,6 +99,11 @@ namespace PMSCommon
 					return true;
 				}
 			}
+			else if (mOleDbConn.State == ConnectionState.Open)
+			{
+				_bOpen = true;
+				return true;
+			}
 
 			return false;
 		}
@@ -112,6 +117,7 @@ namespace PMSCommon
 			{
 				mOleDbConn.Close();
 				mOleDbConn.Dispose();
+				mOleDbConn = new OleDbConnection(msConnString);
 				_bOpen = false;
 			}
 		}
@@ -139,8 +145,10 @@ namespace PMSCommon
 
 				adp.Fill(argDS,argTableName);
 			}
-			catch
+			catch (Exception e)
 			{
+				if (e is OleDbException && ((OleDbException)e).ErrorCode == mcNonTable)
+					mbTableCreate = true;
 				CreateTable(argTableName);
 				_LOG_MESS.Mess(argSql, true);
 			}
@@ -173,8 +181,10 @@ namespace PMSCommon
                 cmd.Dispose();
                 ds.Dispose();
             }
-            catch
+            catch (Exception e)
             {
+                if (e is OleDbException && ((OleDbException)e).ErrorCode == mcNonTable)
+                    mbTableCreate = true;
                 CreateTable(argTableName);
                 _LOG_MESS.Mess(argSql, true);
             }
