@@ -148,40 +148,40 @@ namespace PMSCommon
                 //파일이 없을 경우
                 for (i = 1; i <= 9; i++)
                 {
-                    ifile.Write(_sIniPath, _sIniPath, "AD" + i.ToString(), "VISIBLE", "True");
-                    ifile.Write(_sIniPath, _sIniPath, "AD" + i.ToString(), "TEXT", "AD" + i.ToString());
+                    ifile.Write(_sIniPath, _sOPIniFile, "AD" + i.ToString(), "VISIBLE", "True");
+                    ifile.Write(_sIniPath, _sOPIniFile, "AD" + i.ToString(), "TEXT", "AD" + i.ToString());
                     _OP_KEY[i - 1].bVisible = true;
                     _OP_KEY[i - 1].sText = "AD" + i.ToString();
                 }
 
                 for (i = 1; i <= 3; i++)
                 {
-                    ifile.Write(_sIniPath, _sIniPath, "W" + i.ToString(), "VISIBLE", "True");
-                    ifile.Write(_sIniPath, _sIniPath, "W" + i.ToString(), "TEXT", "W" + i.ToString());
+                    ifile.Write(_sIniPath, _sOPIniFile, "W" + i.ToString(), "VISIBLE", "True");
+                    ifile.Write(_sIniPath, _sOPIniFile, "W" + i.ToString(), "TEXT", "W" + i.ToString());
                     _OP_KEY[9 + i - 1].bVisible = true;
                     _OP_KEY[9 + i - 1].sText = "W" + i.ToString();
                 }
 
                 for (i = 1; i <= 3; i++)
                 {
-                    ifile.Write(_sIniPath, _sIniPath, "G" + i.ToString(), "VISIBLE", "True");
-                    ifile.Write(_sIniPath, _sIniPath, "G" + i.ToString(), "TEXT", "G" + i.ToString());
+                    ifile.Write(_sIniPath, _sOPIniFile, "G" + i.ToString(), "VISIBLE", "True");
+                    ifile.Write(_sIniPath, _sOPIniFile, "G" + i.ToString(), "TEXT", "G" + i.ToString());
                     _OP_KEY[12 + i - 1].bVisible = true;
                     _OP_KEY[12 + i - 1].sText = "G" + i.ToString();
                 }
 
                 for (i = 1; i <= 3; i++)
                 {
-                    ifile.Write(_sIniPath, _sIniPath, "S" + i.ToString(), "VISIBLE", "True");
-                    ifile.Write(_sIniPath, _sIniPath, "S" + i.ToString(), "TEXT", "S" + i.ToString());
+                    ifile.Write(_sIniPath, _sOPIniFile, "S" + i.ToString(), "VISIBLE", "True");
+                    ifile.Write(_sIniPath, _sOPIniFile, "S" + i.ToString(), "TEXT", "S" + i.ToString());
                     _OP_KEY[15 + i - 1].bVisible = true;
                     _OP_KEY[15 + i - 1].sText = "S" + i.ToString();
                 }
 
                 for (i = 1; i <= 6; i++)
                 {
-                    ifile.Write(_sIniPath, _sIniPath, "C" + i.ToString(), "VISIBLE", "True");
-                    ifile.Write(_sIniPath, _sIniPath, "C" + i.ToString(), "TEXT", "C" + i.ToString());
+                    ifile.Write(_sIniPath, _sOPIniFile, "C" + i.ToString(), "VISIBLE", "True");
+                    ifile.Write(_sIniPath, _sOPIniFile, "C" + i.ToString(), "TEXT", "C" + i.ToString());
                     _OP_KEY[18 + i - 1].bVisible = true;
                     _OP_KEY[18 + i - 1].sText = "C" + i.ToString();
                 }
@@ -191,7 +191,7 @@ namespace PMSCommon
                 //파일이 있을 경우
                 for (i = 1; i <= 9; i++)
                 {
-                    string s = ifile.Read(_sIniPath, _sIniPath, "AD" + i.ToString(), "VISIBLE");
+                    string s = ifile.Read(_sIniPath, _sOPIniFile, "AD" + i.ToString(), "VISIBLE");
                     if (s == "True")
                     {
                         _OP_KEY[i - 1].bVisible = true;
@@ -200,12 +200,12 @@ namespace PMSCommon
                     {
                         _OP_KEY[i - 1].bVisible = false;
                     }
-                    _OP_KEY[i - 1].sText = ifile.Read(_sIniPath, _sIniPath, "AD" + i.ToString(), "TEXT");
+                    _OP_KEY[i - 1].sText = ifile.Read(_sIniPath, _sOPIniFile, "AD" + i.ToString(), "TEXT");
                 }
 
                 for (i = 1; i <= 3; i++)
                 {
-                    string s = ifile.Read(_sIniPath, _sIniPath, "W" + i.ToString(), "VISIBLE");
+                    string s = ifile.Read(_sIniPath, _sOPIniFile, "W" + i.ToString(), "VISIBLE");
                     if (s == "True")
                     {
                         _OP_KEY[9 + i - 1].bVisible = true;
@@ -214,12 +214,12 @@ namespace PMSCommon
                     {
                         _OP_KEY[9 + i - 1].bVisible = false;
                     }
-                    _OP_KEY[9 + i - 1].sText = ifile.Read(_sIniPath, _sIniPath, "W" + i.ToString(), "TEXT");
+                    _OP_KEY[9 + i - 1].sText = ifile.Read(_sIniPath, _sOPIniFile, "W" + i.ToString(), "TEXT");
                 }
 
                 for (i = 1; i <= 3; i++)
                 {
-                    string s = ifile.Read(_sIniPath, _sIniPath, "G" + i.ToString(), "VISIBLE");
+                    string s = ifile.Read(_sIniPath, _sOPIniFile, "G" + i.ToString(), "VISIBLE");
                     if (s == "True")
                     {
                         _OP_KEY[12 + i - 1].bVisible = true;
@@ -228,12 +228,12 @@ namespace PMSCommon
                     {
                         _OP_KEY[12 + i - 1].bVisible = false;
                     }
-                    _OP_KEY[12 + i - 1].sText = ifile.Read(_sIniPath, _sIniPath, "G" + i.ToString(), "TEXT");
+                    _OP_KEY[12 + i - 1].sText = ifile.Read(_sIniPath, _sOPIniFile, "G" + i.ToString(), "TEXT");
                 }
 
                 for (i = 1; i <= 3; i++)
                 {
-                    string s = ifile.Read(_sIniPath, _sIniPath, "S" + i.ToString(), "VISIBLE");
+                    string s = ifile.Read(_sIniPath, _sOPIniFile, "S" + i.ToString(), "VISIBLE");
                     if (s == "True")
                     {
                         _OP_KEY[15 + i - 1].bVisible = true;
@@ -242,12 +242,12 @@ namespace PMSCommon
                     {
                         _OP_KEY[15 + i - 1].bVisible = false;
                     }
-                    _OP_KEY[15 + i - 1].sText = ifile.Read(_sIniPath, _sIniPath, "S" + i.ToString(), "TEXT");
+                    _OP_KEY[15 + i - 1].sText = ifile.Read(_sIniPath, _sOPIniFile, "S" + i.ToString(), "TEXT");
                 }
 
                 for (i = 1; i <= 6; i++)
                 {
-                    string s = ifile.Read(_sIniPath, _sIniPath, "C" + i.ToString(), "VISIBLE");
+                    string s = ifile.Read(_sIniPath, _sOPIniFile, "C" + i.ToString(), "VISIBLE");
                     if (s == "True")
                     {
                         _OP_KEY[18 + i - 1].bVisible = true;
@@ -256,7 +256,7 @@ namespace PMSCommon
                     {
                         _OP_KEY[18 + i - 1].bVisible = false;
                     }
-                    _OP_KEY[18 + i - 1].sText = ifile.Read(_sIniPath, _sIniPath, "C" + i.ToString(), "TEXT");
+                    _OP_KEY[18 + i - 1].sText = ifile.Read(_sIniPath, _sOPIniFile, "C" + i.ToString(), "TEXT");
                 }
             }
         }
@@ -280,8 +280,8 @@ namespace PMSCommon
                 {
                     s = "False";
                 }
-                ifile.Write(_sIniPath, _sIniPath, "AD" + i.ToString(), "VISIBLE", s);
-                ifile.Write(_sIniPath, _sIniPath, "AD" + i.ToString(), "TEXT", _OP_KEY[i - 1].sText);
+                ifile.Write(_sIniPath, _sOPIniFile, "AD" + i.ToString(), "VISIBLE", s);
+                ifile.Write(_sIniPath, _sOPIniFile, "AD" + i.ToString(), "TEXT", _OP_KEY[i - 1].sText);
             }
 
             for (i = 1; i <= 3; i++)
@@ -295,8 +295,8 @@ namespace PMSCommon
                 {
                     s = "False";
                 }
-                ifile.Write(_sIniPath, _sIniPath, "W" + i.ToString(), "VISIBLE", s);
-                ifile.Write(_sIniPath, _sIniPath, "W" + i.ToString(), "TEXT", _OP_KEY[9+ i - 1].sText);
+                ifile.Write(_sIniPath, _sOPIniFile, "W" + i.ToString(), "VISIBLE", s);
+                ifile.Write(_sIniPath, _sOPIniFile, "W" + i.ToString(), "TEXT", _OP_KEY[9+ i - 1].sText);
             }
 
             for (i = 1; i <= 3; i++)
@@ -310,8 +310,8 @@ namespace PMSCommon
                 {
                     s = "False";
                 }
-                ifile.Write(_sIniPath, _sIniPath, "G" + i.ToString(), "VISIBLE", s);
-                ifile.Write(_sIniPath, _sIniPath, "G" + i.ToString(), "TEXT", _OP_KEY[12 + i - 1].sText);
+                ifile.Write(_sIniPath, _sOPIniFile, "G" + i.ToString(), "VISIBLE", s);
+                ifile.Write(_sIniPath, _sOPIniFile, "G" + i.ToString(), "TEXT", _OP_KEY[12 + i - 1].sText);
             }
 
             for (i = 1; i <= 3; i++)
@@ -325,8 +325,8 @@ namespace PMSCommon
                 {
                     s = "False";
                 }
-                ifile.Write(_sIniPath, _sIniPath, "S" + i.ToString(), "VISIBLE", s);
-                ifile.Write(_sIniPath, _sIniPath, "S" + i.ToString(), "TEXT", _OP_KEY[15 + i - 1].sText);
+                ifile.Write(_sIniPath, _sOPIniFile, "S" + i.ToString(), "VISIBLE", s);
+                ifile.Write(_sIniPath, _sOPIniFile, "S" + i.ToString(), "TEXT", _OP_KEY[15 + i - 1].sText);
             }
 
             for (i = 1; i <= 6; i++)
@@ -340,8 +340,8 @@ namespace PMSCommon
                 {
                     s = "False";
                 }
-                ifile.Write(_sIniPath, _sIniPath, "C" + i.ToString(), "VISIBLE", s);
-                ifile.Write(_sIniPath, _sIniPath, "C" + i.ToString(), "TEXT", _OP_KEY[18 + i - 1].sText);
+                ifile.Write(_sIniPath, _sOPIniFile, "C" + i.ToString(), "VISIBLE", s);
+                ifile.Write(_sIniPath, _sOPIniFile, "C" + i.ToString(), "TEXT", _OP_KEY[18 + i - 1].sText);
             }
         }
 
