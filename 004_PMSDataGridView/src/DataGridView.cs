@@ -382,10 +382,10 @@ namespace PMSDataGridView
         {
             try
             {
-                // The value is converted through Int16. A value above 32767 or below -32768 throws
+                // The value is converted through Int32. A value outside the int range throws
                 // inside the try, so the method returns 0, the same as for a null or non-numeric
                 // cell.
-                return (CurrentCell == null || CurrentCell.Value == null) ? 0 : Convert.ToInt16(CurrentCell.Value);
+                return (CurrentCell == null || CurrentCell.Value == null) ? 0 : Convert.ToInt32(CurrentCell.Value);
             }
             catch { return 0; }
         }
@@ -399,9 +399,9 @@ namespace PMSDataGridView
         {
             try
             {
-                // Converted through Int16, so out-of-range values return 0, the same as null or
+                // Converted through Int32, so out-of-range values return 0, the same as null or
                 // unconvertible values.
-                return (this[iCol, iRow] == null || this[iCol, iRow].Value == null) ? 0 : Convert.ToInt16(this[iCol, iRow].Value);
+                return (this[iCol, iRow] == null || this[iCol, iRow].Value == null) ? 0 : Convert.ToInt32(this[iCol, iRow].Value);
             }
             catch { return 0; }
         }
@@ -415,9 +415,9 @@ namespace PMSDataGridView
         {
             try
             {
-                // Converted through Int16, so out-of-range values return 0, the same as null or
+                // Converted through Int32, so out-of-range values return 0, the same as null or
                 // unconvertible values.
-                return (this[strColName, iRow] == null || this[strColName, iRow].Value == null) ? 0 : Convert.ToInt16(this[strColName, iRow].Value);
+                return (this[strColName, iRow] == null || this[strColName, iRow].Value == null) ? 0 : Convert.ToInt32(this[strColName, iRow].Value);
             }
             catch { return 0; }
         }
@@ -881,7 +881,7 @@ namespace PMSDataGridView
         /// <summary>
         /// iCurRow of -1 searches every row. Any other value skips that row, so the row being
         /// edited is not reported as its own duplicate. The comparison is not trimmed, and a cell
-        /// whose Value is null throws, which ends the search with -1.
+        /// whose Value is null is skipped.
         /// </summary>
         public int ExistDataChk(string strColName, int iCurRow, string strValue)
         {
@@ -891,12 +891,12 @@ namespace PMSDataGridView
                 {
                     if (iCurRow == -1)
                     {
-                        if (this[strColName, i].Value.ToString().ToUpper() == strValue.ToUpper()) return i;
+                        if (this[strColName, i].Value != null && this[strColName, i].Value.ToString().ToUpper() == strValue.ToUpper()) return i;
                     }
                     else
                     {
 
-                        if (iCurRow != i && this[strColName, i].Value.ToString().ToUpper() == strValue.ToUpper()) return i;
+                        if (iCurRow != i && this[strColName, i].Value != null && this[strColName, i].Value.ToString().ToUpper() == strValue.ToUpper()) return i;
                     }
                 }
             }
@@ -916,11 +916,11 @@ namespace PMSDataGridView
                 {
                     if (iCurRow == -1)
                     {
-                        if (this[strCol1, i].Value.ToString().ToUpper() == strVal1.ToUpper() && this[strCol2, i].Value.ToString().ToUpper() == strVal2.ToUpper()) return i;
+                        if (this[strCol1, i].Value != null && this[strCol2, i].Value != null && this[strCol1, i].Value.ToString().ToUpper() == strVal1.ToUpper() && this[strCol2, i].Value.ToString().ToUpper() == strVal2.ToUpper()) return i;
                     }
                     else
                     {
-                        if (iCurRow != i && this[strCol1, i].Value.ToString().ToUpper() == strVal1.ToUpper() && this[strCol2, i].Value.ToString().ToUpper() == strVal2.ToUpper()) return i;
+                        if (iCurRow != i && this[strCol1, i].Value != null && this[strCol2, i].Value != null && this[strCol1, i].Value.ToString().ToUpper() == strVal1.ToUpper() && this[strCol2, i].Value.ToString().ToUpper() == strVal2.ToUpper()) return i;
                     }
                 }
             }
