@@ -103,7 +103,7 @@ namespace CyraTo
             // it matches nothing. The length is measured before Trim while the prefix is taken
             // after Trim. Surrounding spaces therefore change which branch a name reaches. A null
             // strImage throws a NullReferenceException here.
-            if (strImage.Length > 4 && ((strImage.Trim().Substring(0, 4)).ToUpper() == "ANI_"))
+            if (strImage.Length > 4 && strImage.Trim().ToUpper().StartsWith("ANI_", StringComparison.Ordinal))
             {
                 SetAniImage(ctrl, strImage);
                 return;
@@ -111,7 +111,7 @@ namespace CyraTo
 
             // The ANI_ test runs first, so a name carrying both prefixes goes to SetAniImage. As
             // above, a name that is exactly "TRIP_" falls through to the normal table.
-            if (strImage.Length > 5 && ((strImage.Trim().Substring(0, 5)).ToUpper() == "TRIP_"))
+            if (strImage.Length > 5 && strImage.Trim().ToUpper().StartsWith("TRIP_", StringComparison.Ordinal))
             {
                 SetTripImage(ctrl, strImage);
                 return;
@@ -268,10 +268,15 @@ namespace CyraTo
             {
                 // A TGATEDISC name clears the picture instead of showing the TGateDisc image
                 // loaded above. The test uses the untrimmed upper-case name, so " TGATEDISC" with
-                // spaces falls through and shows the image. The cast here throws
-                // InvalidCastException if the control is not a PictureBox.
+                // spaces falls through and shows the image. An exact Label is cleared as well; any
+                // other control is cast to PictureBox, which throws InvalidCastException if it is not one.
                 if (strImage.ToUpper() == "TGATEDISC")
                 {
+                    if (((ctrl.GetType()) == (typeof(Label))))
+                    {
+                        ((Label)ctrl).Image = null;
+                        return;
+                    }
                     ((PictureBox)ctrl).Image = null;
                     return;
                 }
