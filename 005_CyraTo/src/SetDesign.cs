@@ -58,6 +58,8 @@ namespace CyraTo
         int miScreenWidth;
         int miScreenHeight;
 
+        System.Windows.Forms.Cursor mOutlineCursor = null;
+
         public SetDesign(System.Windows.Forms.Form frm)
         {
             mForm = frm;
@@ -103,7 +105,7 @@ namespace CyraTo
 
             // Only top-level controls and their direct children are hooked. Panels, status bars
             // and menu strips are skipped, and so are their children.
-            foreach (System.Windows.Forms.Control ctrl in frm.Controls)
+            foreach (System.Windows.Forms.Control ctrl in new System.Collections.ArrayList(frm.Controls))
             {
                 if (ctrl.GetType() != typeof(System.Windows.Forms.Panel)
                     && ctrl.GetType() != typeof(System.Windows.Forms.StatusBar)
@@ -114,7 +116,7 @@ namespace CyraTo
                     AddToolTip(ctrl);
                     if (ctrl.HasChildren)
                     {
-                        foreach (System.Windows.Forms.Control cCtrl in ctrl.Controls)
+                        foreach (System.Windows.Forms.Control cCtrl in new System.Collections.ArrayList(ctrl.Controls))
                         {
                             AddEvent(cCtrl);
                             MovePosition(cCtrl);
@@ -685,11 +687,21 @@ namespace CyraTo
             Bitmap b = new Bitmap(ctrl.Width * 2 + 2, ctrl.Height * 2 + 2);
             Graphics g = null;
             g = Graphics.FromImage(b);
-            g.DrawRectangle(new Pen(System.Drawing.Color.Black), ctrl.Width - miMoveFormX, ctrl.Height - miMoveFormY, ctrl.Width + 1, ctrl.Height + 1);
+            using (Pen pen = new Pen(System.Drawing.Color.Black))
+            {
+                g.DrawRectangle(pen, ctrl.Width - miMoveFormX, ctrl.Height - miMoveFormY, ctrl.Width + 1, ctrl.Height + 1);
+            }
+            g.Dispose();
 
             IntPtr p = b.GetHicon();
+            b.Dispose();
+            if (mOutlineCursor != null)
+            {
+                mOutlineCursor.Dispose();
+            }
+            mOutlineCursor = new System.Windows.Forms.Cursor(p);
 
-            return new System.Windows.Forms.Cursor(p);
+            return mOutlineCursor;
         }
 
         /// <summary>
@@ -751,7 +763,7 @@ namespace CyraTo
                     string line;
                     while ((line = reader.ReadLine()) != null)
                     {
-                        if (line.Substring(0, 4) == "NAME")
+                        if (line.StartsWith("NAME"))
                         {
                             string sName = line.Split('=')[1];
                             if (sName != "")
@@ -859,7 +871,7 @@ namespace CyraTo
             {
                 try
                 {
-                    ctrl.FindForm().Controls.Remove(ctrl.FindForm().Controls.Find(ctrl.Name, false)[0]);
+                    ctrl.Parent.Controls.Remove(ctrl);
                 }
                 catch { }
                 return;
