@@ -315,7 +315,7 @@ namespace CyraTo
                                         SetGroupTag(ctrl, sCmds.Split('@')[4], sTemp1, bExternalPlc);
                                     }
 
-                                    if (sCmds.Split('@')[0].Trim().ToUpper() == "TOUTCH" && sCmds.Split('@')[3].Trim().ToUpper().IndexOf("SAFE_") >= 0)
+                                    if (sCmds.Split('@')[0].Trim().ToUpper() == "TOUTCH" && sCmds.Split('@').Length > 3 && sCmds.Split('@')[3].Trim().ToUpper().IndexOf("SAFE_") >= 0)
                                     {
                                         // This flag is set for the whole form and is never reset
                                         // here.
@@ -394,9 +394,9 @@ namespace CyraTo
                                                                 sCmds.Split('@')[5].Trim()
                                                                 );
 
-                                        // sTemp is the last trip address computed in the first
-                                        // pass, not the one derived from this command.
-                                        SetVisibleTag(ctrl, sImage, sTemp + "@" + sCmds.Split('@')[1].Trim(), bExternalPlc);
+                                        // The trip address is the one derived from this command,
+                                        // as registered in the first pass.
+                                        SetVisibleTag(ctrl, sImage, sTemp1 + "6" + "@" + sCmds.Split('@')[1].Trim(), bExternalPlc);
                                     }
 
                                     ctrl.Click -= new System.EventHandler(TOUTCH_TAG_Click);
