@@ -231,12 +231,12 @@ namespace CyraTo
             clstrTag.EXTERNAL_PLC = bExternalPlc;
             clstrTag.IMG_ACTION = false;
             clstrTag.PLC_ADDR = sAddr;
-            // ACT_STATUS stays true regardless of bActSts.
+            // ACT_STATUS defaults to true; bActSts applies only when an image is given.
             clstrTag.ACT_STATUS = true;
             clstrTag.ANI_IMAGE = sImage;
             clstrTag.CTRL_TEXT = clstrTag.ANI_IMAGE;
             clstrTag.SOUND_FILE = "";
-            if (bActSts && clstrTag.ANI_IMAGE != "")
+            if (clstrTag.ANI_IMAGE != "")
             {
                 if ( bActSts == true)
                 {
