@@ -399,16 +399,16 @@ namespace CyraTo
                             case "TREND_AVR":
                                 clMonCtrl.TREND_AVR = true;
                                 //２進表示
-                                if (zTmp.Split('@')[1].Substring(1, 1) == "W")
+                                if (zTmp.Split('@')[1].Trim().Substring(1, 1) == "W")
                                 {
                                     // Rewrites a word address as a bit address: the second
                                     // character "W" becomes "X" and "E" is appended. For example
-                                    // "DW100" becomes "DX100E". This branch does not trim the
-                                    // field, unlike the else branch. A field shorter than two
+                                    // "DW100" becomes "DX100E". This branch trims the
+                                    // field, like the else branch. A field shorter than two
                                     // characters makes Substring(1, 1) throw, and a TREND_AVR
                                     // segment with no '@' throws on Split('@')[1].
-                                    clMonCtrl.TREND_ACTADDR = zTmp.Split('@')[1].Substring(0, 1) + "X"
-                                    + zTmp.Split('@')[1].Substring(2, zTmp.Split('@')[1].Length - 2) + "E";
+                                    clMonCtrl.TREND_ACTADDR = zTmp.Split('@')[1].Trim().Substring(0, 1) + "X"
+                                    + zTmp.Split('@')[1].Trim().Substring(2, zTmp.Split('@')[1].Trim().Length - 2) + "E";
                                 }
                                 else
                                 {
