@@ -307,7 +307,7 @@ namespace CyraTo
 
                 ALIST_GROUP.Add(item);
             }
-            else if (sTag.Split('@').Length == 3 || sTag.Split('@').Length == 4)
+            else if ((sTag.Split('@').Length == 3 || sTag.Split('@').Length == 4) && sTag.Split('@')[2].Length >= 2)
             {
                 string[] ss = sTag.Split('@');
 
