@@ -114,20 +114,19 @@ namespace CyraTo
                             else
                                 dResult = (double)(nReadData - clsMon.PLC_MIN) * (clsMon.MEM_MAX - clsMon.MEM_MIN) / (clsMon.PLC_MAX - clsMon.PLC_MIN) + clsMon.MEM_MIN;
 
-                            // The clamp is against the span, not against MEM_MAX. With MEM_MIN 100
-                            // and MEM_MAX 500, any result above 400 becomes 400. No lower clamp
-                            // exists, so a reading below PLC_MIN gives a negative result and a
-                            // negative bar length.
-                            if (dResult > (clsMon.MEM_MAX - clsMon.MEM_MIN))
-                                dResult = clsMon.MEM_MAX - clsMon.MEM_MIN;
+                            // The clamp is against MEM_MAX. With MEM_MIN 100 and MEM_MAX 500, any
+                            // result above 500 becomes 500. No lower clamp exists, so a reading
+                            // below PLC_MIN gives a result below MEM_MIN and a negative bar length.
+                            if (dResult > clsMon.MEM_MAX)
+                                dResult = clsMon.MEM_MAX;
 
                             if (clsMon.VSIZE_DISP)
                             {
-                                // The bar length is the control size scaled by result/span. For
-                                // example, with VSIZE 200, a result of 25 and a span of 100, the
-                                // length is 50. The cast truncates toward zero. A zero memory span
-                                // reaches this division unguarded.
-                                nSetData = (int)((double)clsMon.VSIZE * dResult / (clsMon.MEM_MAX - clsMon.MEM_MIN));
+                                // The bar length is the control size scaled by (result - MEM_MIN)/span.
+                                // For example, with VSIZE 200, MEM_MIN 0, a result of 25 and a span of
+                                // 100, the length is 50. The cast truncates toward zero. A zero memory
+                                // span gives a length of 0.
+                                nSetData = (clsMon.MEM_MAX == clsMon.MEM_MIN) ? 0 : (int)((double)clsMon.VSIZE * (dResult - clsMon.MEM_MIN) / (clsMon.MEM_MAX - clsMon.MEM_MIN));
 
                                 // 컨트롤/메모리맵 편집 Admin 화면에서는 미리보기가 컨트롤 크기의 바가 나오도록 처리
                                 if (Admin)
@@ -146,7 +145,7 @@ namespace CyraTo
                             }
                             else
                             {
-                                nSetData = (int)((double)clsMon.HSIZE * dResult / (clsMon.MEM_MAX - clsMon.MEM_MIN));
+                                nSetData = (clsMon.MEM_MAX == clsMon.MEM_MIN) ? 0 : (int)((double)clsMon.HSIZE * (dResult - clsMon.MEM_MIN) / (clsMon.MEM_MAX - clsMon.MEM_MIN));
 
                                 // 컨트롤/메모리맵 편집 Admin 화면에서는 미리보기가 컨트롤 크기의 바가 나오도록 처리
                                 if (Admin)
@@ -235,11 +234,10 @@ namespace CyraTo
                                             // character of the slave's address with "8". For
                                             // example, "MX0012" becomes "MX0018". When that bit
                                             // reads true, the slave is skipped and its output is
-                                            // left alone. It is read from the master's controller,
-                                            // not the slave's.
+                                            // left alone. It is read from the slave's controller.
                                             sAddr = clsSlave.PLC_ADDR.Substring(0, clsSlave.PLC_ADDR.Length - 1) + "8";
                                             // 슬레이브 제어 금지 상태
-                                            if (clsHMI.BitRead(sAddr, clsMon.EXTERNAL_PLC) == true)
+                                            if (clsHMI.BitRead(sAddr, clsSlave.EXTERNAL_PLC) == true)
                                                 continue;
                                         }
 
