@@ -663,7 +663,7 @@ namespace CyraTo
         {
             string sData;
             IniFile io = new IniFile();
-            foreach (Control ctrl in frm.Controls)
+            foreach (Control ctrl in new ArrayList(frm.Controls))
             {
                 if (ctrl.GetType() == typeof(Label) ||
                     ctrl.GetType() == typeof(PictureBox) ||
@@ -775,7 +775,7 @@ namespace CyraTo
         {
             string sData;
             IniFile io = new IniFile();
-            foreach (Control ctrl in parentctrl.Controls)
+            foreach (Control ctrl in new ArrayList(parentctrl.Controls))
             {
                 if (ctrl.GetType() == typeof(Label) ||
                     ctrl.GetType() == typeof(PictureBox) ||
