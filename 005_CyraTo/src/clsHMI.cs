@@ -2338,7 +2338,7 @@ namespace CyraTo
 
             }
 
-            else if (sImg.Width >= sImg.Height)
+            else if ((long)sImg.Width * sz.Height >= (long)sImg.Height * sz.Width)
             {
 
                 Rect.Width = sz.Width;
