@@ -347,7 +347,7 @@ namespace CyraTo
       if (clsHMI._bMAOnOffPush) return;
       if ((clsHMI._sMAOnOffOnAddr == null || clsHMI._sMAOnOffOnAddr == "") && (clsHMI._sMAOnOffOffAddr == null || clsHMI._sMAOnOffOffAddr == "")) return;
       // With an empty Off address, Off clears the On bit instead of setting a separate Off bit.
-      if (clsHMI._sMAOnOffOnAddr != null && clsHMI._sMAOnOffOffAddr == "")
+      if (clsHMI._sMAOnOffOnAddr != null && (clsHMI._sMAOnOffOffAddr == null || clsHMI._sMAOnOffOffAddr == ""))
       {
         string sAdr = clsHMI._sMAOnOffOnAddr;
         clsHMI.Write(sAdr, 0, clsHMI._bMAOnOffExternalPLC);
