@@ -110,7 +110,7 @@ namespace CyraTo
 			string sAddr;
 			// With an On address but no Off address, Off clears the On bit. Otherwise Off sets its
 			// own bit to 1 and leaves the On bit alone.
-			if(clsHMI._sMOnOffOnAddr != "" && clsHMI._sMOnOffOffAddr == "")
+			if(clsHMI._sMOnOffOnAddr != null && clsHMI._sMOnOffOnAddr != "" && (clsHMI._sMOnOffOffAddr == null || clsHMI._sMOnOffOffAddr == ""))
 			{
 				sAddr = clsHMI._sMOnOffOnAddr;
 				clsHMI.Write(sAddr, 0, clsHMI._bMOnOffExternalPLC);
