@@ -319,9 +319,9 @@ namespace CyraTo
                 txt11_04.Text = sTag.Split('@')[1].Trim();
                 txt11_05.Text = sTag.Split('@')[2].Trim();
                 // The two labels swap meaning with direction: RCV puts the own-controller address
-                // in label51, SEND puts it in label50. rdBtn_CheckedChanged uses the same mapping.
-                label51.Text = "자신 PLC 주소";
-                label50.Text = "타 PLC 주소";
+                // in label50, SEND puts it in label51. rdBtn_CheckedChanged uses the same mapping.
+                label51.Text = "타 PLC 주소";
+                label50.Text = "자신 PLC 주소";
                 return;
             }
             else if (sTag.Split('@')[0].Trim().ToUpper() == "SEND_EXTERNAL")
@@ -330,8 +330,8 @@ namespace CyraTo
                 rdbtn11_02.Checked = true;
                 txt11_04.Text = sTag.Split('@')[1].Trim();
                 txt11_05.Text = sTag.Split('@')[2].Trim();
-                label51.Text = "타 PLC 주소";
-                label50.Text = "자신 PLC 주소";
+                label51.Text = "자신 PLC 주소";
+                label50.Text = "타 PLC 주소";
                 return;
             }
 
