@@ -97,7 +97,7 @@ namespace CyraTo
             for (j = 0; j < 4; j++)
             {
                 //如果数据与缓存不符，则重绘该区数据
-                if(clsHMI.WordRead("MW2" + (iSlot * 2 + j).ToString()) != miYWData[(iSlot * 2 + j)])
+                if(clsHMI.WordRead("MW2" + (iSlot * 4 + j).ToString()) != miWordData[(iSlot * 4 + j)])
                 {
                     // Even words use the left column and odd words use the right column.
                     if (j % 2 == 0)
@@ -126,7 +126,7 @@ namespace CyraTo
                     {
                         // The bit address adds one hex digit for the bit number; for example, word
                         // "MX023" with i=10 gives "MX023A".
-                        if (clsHMI.BitRead("MX02" + (iSlot * 2 + j).ToString() + string.Format("{0:X}", i)))
+                        if (clsHMI.BitRead("MX02" + (iSlot * 4 + j).ToString() + string.Format("{0:X}", i)))
                         {
                             brush = Brushes.Red;
                         }
