@@ -995,6 +995,9 @@ namespace CyraTo
 		/// </summary>
 		private void frmTurnHead_Deactivate(object sender, System.EventArgs e)
 		{
+			// A jog still held when focus moves away gets its release write before the panel closes.
+			picFW_MouseUp( this , null );
+			picRW_MouseUp( this , null );
 			this.Close();
 		}
 	}
