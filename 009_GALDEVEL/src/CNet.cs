@@ -267,8 +267,8 @@ namespace GALDEVEL
         }
         /// <summary>
         /// A second call while running returns at once, so only one worker and one CommStart event
-        /// are produced. The worker is created only while _THReadComm is null, which means a later
-        /// run reuses the first thread.
+        /// are produced. The worker is created only while _THReadComm is null. NetEnd clears it once
+        /// the worker has exited, so a later run starts a new thread.
         /// </summary>
         public void NetRun()
         {
@@ -317,6 +317,8 @@ namespace GALDEVEL
                 _RunCommand = false;
                 Application.DoEvents();
             }
+            _THEnd = false;
+            _THReadComm = null;
 
             return true;
         }
@@ -328,7 +330,7 @@ namespace GALDEVEL
         /// </summary>
         private void Thread_CNet()
         {
-            while (true)
+            while (_RunCommand)
             {
                 Thread.Sleep(1000);
                 if (Comm_EVENT != null)
@@ -341,6 +343,7 @@ namespace GALDEVEL
                     Comm_EVENT(CommEvent.Receiving);
                 }
             }
+            _THEnd = true;
         }
         #region 설정 INI파일 READ/WRITE
 
