@@ -153,7 +153,9 @@ namespace CyraTo
         {
             // Losing focus closes the pop-up, and closing disposes it, which clears frmThisForm
             // through Dispose. Any click outside the panel therefore ends the session, and the
-            // next Instance() call creates a new form.
+            // next Instance() call creates a new form. A jog still held gets its release write first.
+            picFW_MouseUp(this, null);
+            picRW_MouseUp(this, null);
             this.Close();
         }
 
