@@ -153,11 +153,14 @@ namespace Tests
             Plc plc = Plant(out root);
             Label bar = new Label { Name = "lblBar", Tag = "VSIZE@DW12@0@100@0@100", Size = new Size(20, 100), Location = new Point(10, 10), BackColor = Color.Blue };
             Label blink = new Label { Name = "lblBlink", Tag = "BLINK@KX0001", Text = "경보", Location = new Point(100, 10) };
-            Form f = Screen(bar, blink);
+            // PLC 0..100 shown as 100..500: the bar starts at the memory minimum.
+            Label offset = new Label { Name = "lblOffset", Tag = "VSIZE@DW13@100@500@0@100", Size = new Size(20, 100), Location = new Point(40, 10) };
+            Form f = Screen(bar, blink, offset);
             new ToutchTag(f);
             plc.D[12] = 40;
+            plc.D[13] = 50;
             plc.K[0] = 2;
-            Assert.True(Ui.PumpUntil(() => bar.Height == 40), bar.Height.ToString());
+            Assert.True(Ui.PumpUntil(() => bar.Height == 40 && offset.Height == 50), bar.Height + " " + offset.Height);
             Assert.True(Ui.PumpUntil(() => !blink.Visible));
             Assert.True(Ui.PumpUntil(() => blink.Visible));
             f.Close(); plc.Stop();
@@ -347,6 +350,26 @@ namespace Tests
             Assert.Equal(BorderStyle.None, off.BorderStyle);
             pop.Close(); f.Close(); plc.Stop();
         }
+        [Fact]
+        public void TurnHeadJogIsReleasedWhenThePanelLosesFocus()
+        {
+            string root;
+            Plc plc = Plant(out root);
+            // Fields 2 to 15 unused, then the forward and reverse jog bits.
+            Label head = new Label { Name = "lblHead", Tag = "CMD_WIN@TURNHEAD@" + string.Concat(Enumerable.Repeat("----@", 14)) + "KX0050@KX0051", Text = "턴헤드" };
+            Form f = Screen(head);
+            new ToutchTag(f);
+            Click(head);
+            frmTurnHead pop = null;
+            Assert.True(Ui.PumpUntil(() => (pop = Ui.Open<frmTurnHead>()) != null));
+            Raise(pop.Controls.Find("picFW", true)[0], "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+            Assert.True(Ui.PumpUntil(() => plc.K[5] == 1));
+            // Another window takes the focus (Xvfb has no window manager to move it).
+            typeof(Form).GetMethod("OnDeactivate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(pop, new object[] { EventArgs.Empty });
+            Assert.True(Ui.PumpUntil(() => Ui.Open<frmTurnHead>() == null && plc.K[5] == 0), plc.K[5].ToString());
+            f.Close(); plc.Stop();
+        }
+
             [Fact]
         public void AMeterSetRefusesANonNumberAndWritesNothing()
         {
@@ -473,6 +496,12 @@ namespace Tests
             Assert.Equal("CMD_WIN@MIXER@KX0036@DW202;", ini.Read("..\\INI\\", "IniETC.ini", "frmTest-lblMix", "Tag"));
             Assert.Equal("", ini.Read("..\\INI\\", "IniETC.ini", "frmTest-lblTgl", "Tag"));
             Assert.Equal("COLOR@KX0002@3@9@-1@-1;", ini.Read("..\\INI\\", "IniETC.ini", "frmTest-lblCol", "Tag"));
+            // RCV_EXTERNAL reads its first address from the other PLC, as the radio button labels it.
+            Label rcv = new Label { Name = "lblRcv", Tag = "RCV_EXTERNAL@KW0001@KW0002", Text = "수신", Location = new Point(0, 160) };
+            f.Controls.Add(rcv);
+            string first = "";
+            Edit(rcv, e => first = e.Controls.Find("label51", true)[0].Text, "btnCancel");
+            Assert.Equal("타 PLC 주소", first);
             f.Close(); plc.Stop();
         }
 

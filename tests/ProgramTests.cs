@@ -30,6 +30,9 @@ namespace Tests
             string shipped = Path.GetDirectoryName(typeof(Env).Assembly.Location) + "/../../INI/";
             File.Copy(shipped + "IniApp.ini", root + "INI/IniApp.ini");
             File.Copy(shipped + "IniEnet.ini", root + "INI/IniEnet.ini");
+            // A log folder may hold files other than the dated logs; the start keeps them.
+            Directory.CreateDirectory(root + "LOG/APP");
+            File.WriteAllText(root + "LOG/APP/readme.txt", "");
             Plc plc = ENetTests.StartPlc();
             new PMSIniFile.IniFile().Write(root + "INI/", "IniEnet.ini", "ENET", "IP_PORT", plc.Port.ToString());
             Exception failure = null;
@@ -165,9 +168,12 @@ namespace Tests
                 Assert.Contains("DW11000=33,", data);
 
                 plc.D[5200] = 0; plc.D[5299] = 0; plc.D[11000] = 0;
+                // A row the read does not cover, left from an earlier version, is not written.
+                new PMSIniFile.IniFile().Write(root + "INI/", "PlcData.plc", "PLC DATA", "DW5700", "77");
                 Ui.Later(() => { PMSCommon.frmInputPW pw = Ui.Open<PMSCommon.frmInputPW>(); if (pw == null) return false; Ui.Set(pw, "textBox1", DateTime.Now.Minute.ToString("0#") + "!@"); Ui.Press(pw, "btnOK"); AnswerMessageBox(); return true; });
                 menu.Items["cmnusWritePlcData"].PerformClick();
                 Assert.True(Ui.PumpUntil(() => plc.D[5200] == 11 && plc.D[5299] == 22 && plc.D[11000] == 33, 15000));
+                Assert.Equal(0, plc.D[5700]);
             });
         }
     }
