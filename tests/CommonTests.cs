@@ -47,16 +47,21 @@ namespace Tests
         }
 
         [Fact]
-        public void AdminPasswordIsTheMinuteAndOtherTextIsRefused()
+        public void AdminPasswordIsTheSettingAndOtherTextIsRefused()
         {
-            Env.Fresh();
+            string root = Env.Fresh();
+            new PMSIniFile.IniFile().Write(root + "INI/", "IniApp.ini", "FORM DESIGN", "ADMIN_PW", "현장 암호");
             frmInputPW pw = new frmInputPW(true);
             pw.Show();
-            Ui.Set(pw, "textBox1", "틀림");
-            Ui.Later(() => clsHMI._clsDlgBox != null && Ui.Answer(clsHMI._clsDlgBox, "btnOk"));
-            Ui.Press(pw, "btnOK");
-            Assert.Equal(DialogResult.None, pw.DialogResult);
-            Ui.Set(pw, "textBox1", DateTime.Now.Minute.ToString("0#") + "!@");
+            // Neither other text nor the current minute with a fixed suffix opens the admin steps.
+            foreach (string text in new[] { "틀림", DateTime.Now.Minute.ToString("0#") + "!@" })
+            {
+                Ui.Set(pw, "textBox1", text);
+                Ui.Later(() => clsHMI._clsDlgBox != null && Ui.Answer(clsHMI._clsDlgBox, "btnOk"));
+                Ui.Press(pw, "btnOK");
+                Assert.Equal(DialogResult.None, pw.DialogResult);
+            }
+            Ui.Set(pw, "textBox1", "현장 암호");
             Ui.Press(pw, "btnOK");
             Assert.Equal(DialogResult.OK, pw.DialogResult);
             pw.Close();

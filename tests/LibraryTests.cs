@@ -75,6 +75,11 @@ namespace Tests
             Assert.Equal(2, table.Rows.Count);
             Assert.Equal("3", table.Rows[0]["Culture_Text"]);
             Assert.Equal("2", table.Rows[1]["Culture_Text"]);
+
+            // A sub-element update for a key with no entry yet stores the value under that sub-element.
+            xml.UpdateXml("EN", "c", "Note", "4");
+            table = new PMSXml.Xml(root + "INI/", "T.xml", "Tbl").ReadXml().Tables["EN"];
+            Assert.Equal("4", table.Rows[2]["Note"]);
         }
 
         [Fact]

@@ -170,7 +170,8 @@ namespace Tests
                 plc.D[5200] = 0; plc.D[5299] = 0; plc.D[11000] = 0;
                 // A row the read does not cover, left from an earlier version, is not written.
                 new PMSIniFile.IniFile().Write(root + "INI/", "PlcData.plc", "PLC DATA", "DW5700", "77");
-                Ui.Later(() => { PMSCommon.frmInputPW pw = Ui.Open<PMSCommon.frmInputPW>(); if (pw == null) return false; Ui.Set(pw, "textBox1", DateTime.Now.Minute.ToString("0#") + "!@"); Ui.Press(pw, "btnOK"); AnswerMessageBox(); return true; });
+                new PMSIniFile.IniFile().Write(root + "INI/", "IniApp.ini", "FORM DESIGN", "ADMIN_PW", "현장 암호");
+                Ui.Later(() => { PMSCommon.frmInputPW pw = Ui.Open<PMSCommon.frmInputPW>(); if (pw == null) return false; Ui.Set(pw, "textBox1", "현장 암호"); Ui.Press(pw, "btnOK"); AnswerMessageBox(); return true; });
                 menu.Items["cmnusWritePlcData"].PerformClick();
                 Assert.True(Ui.PumpUntil(() => plc.D[5200] == 11 && plc.D[5299] == 22 && plc.D[11000] == 33, 15000));
                 Assert.Equal(0, plc.D[5700]);

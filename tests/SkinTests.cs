@@ -1,3 +1,5 @@
+using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using PMSCtrl;
 using PMSSkin;
@@ -10,12 +12,29 @@ namespace Tests
         [Fact]
         public void SkinFormShowsAndCloses()
         {
-            SkinForm form = new SkinForm();
+            SkinForm form = new SkinForm { StartPosition = FormStartPosition.Manual, Location = new Point(100, 100) };
             form.Show();
             Ui.PumpUntil(() => false, 300);
             Assert.True(form.Visible);
+
+            // A press and release on the resize grip with no move between leaves no outline on screen.
+            Cursor.Position = new Point(form.Right, form.Bottom);
+            Rectangle area = Rectangle.Inflate(form.Bounds, 10, 10);
+            Bitmap before = Shot(area);
+            Control grip = form.Controls.Find("pbReSize", true)[0];
+            foreach (string raise in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(raise, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grip, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            Ui.PumpUntil(() => false, 300);
+            Assert.True(Ui.Same(before, Shot(area)));
             form.Close();
             Assert.True(form.IsDisposed);
+        }
+
+        private static Bitmap Shot(Rectangle area)
+        {
+            Bitmap b = new Bitmap(area.Width, area.Height);
+            using (Graphics g = Graphics.FromImage(b)) g.CopyFromScreen(area.Location, Point.Empty, area.Size);
+            return b;
         }
 
         [Fact]

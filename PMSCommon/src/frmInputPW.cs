@@ -64,7 +64,9 @@ namespace PMSCommon
         {
             if (mbAdmin == true)
             {
-                if (DateTime.Now.Minute.ToString("0#") + "!@" == this.textBox1.Text)
+                // The admin password is the site's ADMIN_PW in IniApp.ini; left empty, none is taken.
+                string sAdminPW = new PMSIniFile.IniFile().Read(clsCommon._sIniPath, clsCommon._sAppIniFile, "FORM DESIGN", "ADMIN_PW");
+                if (sAdminPW != "" && sAdminPW == this.textBox1.Text)
                 {
                     this.DialogResult = DialogResult.OK;
                 }

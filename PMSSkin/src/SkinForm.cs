@@ -113,14 +113,14 @@ namespace PMSSkin
         /// <param name="e"></param>
         private void pbReSize_MouseDown(object sender, MouseEventArgs e)
         {
+            this._FRM_WIDTH = Control.MousePosition.X - this.Location.X;
+            this._FRM_HEIGHT = Control.MousePosition.Y - this.Location.Y;
+
             this._FRM_RECT.Location = new Point(this.Left,this.Top);
             this._FRM_RECT.Size = new Size(this._FRM_WIDTH, this._FRM_HEIGHT);
             // The reversible frame is drawn by XOR, so drawing the same rectangle twice erases it;
             // each draw here must be matched by a later one at the same rectangle.
             ControlPaint.DrawReversibleFrame(this._FRM_RECT, Color.Empty, FrameStyle.Thick);
-
-            this._FRM_WIDTH = Control.MousePosition.X - this.Location.X;
-            this._FRM_HEIGHT = Control.MousePosition.Y - this.Location.Y;
         }
 
         /// <summary>
@@ -186,8 +186,8 @@ namespace PMSSkin
             // Erases the last preview outline before the form takes the new size.
             ControlPaint.DrawReversibleFrame(this._FRM_RECT, Color.Empty, FrameStyle.Thick);
 
-            // The size comes from the last move; a press and release with no move uses whatever
-            // width and height were stored before.
+            // The size comes from the last move; a press and release with no move uses the width
+            // and height stored at the press.
             this.Width = this._FRM_WIDTH;
             this.Height = this._FRM_HEIGHT;
         }

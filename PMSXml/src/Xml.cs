@@ -302,9 +302,11 @@ namespace PMSXml
                 }
                 if (!bFind)
                 {
-                    // A new entry gets sValue in its default second child, not in an element named
-                    // sSubElement.
-                    InsertNewNode(sStartElement, sElement, sValue);
+                    // A new entry gets its default children, and sValue goes in the second one when
+                    // it is named sSubElement, else in an element of that name appended after them.
+                    InsertNewNode(sStartElement, sElement, "");
+                    XmlNode Node = _XN.ChildNodes[1].Name == sSubElement ? _XN.ChildNodes[1] : _XN.AppendChild(_XD.CreateNode("element", sSubElement, ""));
+                    Node.InnerText = sValue;
                 }
             }
             catch { }
